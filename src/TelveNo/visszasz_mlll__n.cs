@@ -1,0 +1,122 @@
+using System;
+using System.Windows.Forms;
+
+namespace TelveNo
+{
+    /// <summary>
+    /// Label counting down from a given number of seconds, raising leteltAzIdőEsemény once time
+    /// reaches zero.
+    /// </summary>
+    public class VisszaszámlálóÓra : Label
+    {
+        private System.Windows.Forms.Timer timerÓra;
+        private DateTime kezdet;
+        private int myMásodpercekSzámaKezdetben;
+
+        public delegate void LeteltAzIdő();
+        public event LeteltAzIdő leteltAzIdőEsemény;
+        
+        public VisszaszámlálóÓra()
+            : base()
+        {
+            SzövegBeállítás();
+            this.Resize += new EventHandler(időkijelző_Resize);
+
+            this.ParentChanged += new EventHandler(időkijelző_ParentChanged);
+            timerÓraBeállítása();
+        }
+
+        private void timerÓraBeállítása()
+        {
+            timerÓra = new System.Windows.Forms.Timer();
+            timerÓra.Interval = 1000;
+            timerÓra.Enabled = false;
+            timerÓra.Tick += new EventHandler(timerÓra_Tick);
+        }
+
+        void timerÓra_Tick(object sender, EventArgs e)
+        {
+            // kezdet holds the end moment, so x is negative while time remains and reaches zero or
+            // more once it has run out.
+            TimeSpan x = new TimeSpan(DateTime.Now.Ticks - kezdet.Ticks);
+            if (x.Ticks >= 0)
+            {
+                this.Text = "00:00:00";
+                // Fires on every tick after expiry until Stop is called, and throws if no handler
+                // is attached.
+                leteltAzIdőEsemény();
+            }
+            else
+            {
+                // Components of a negative span are negative, hence the absolute value taken in
+                // NullávalFeltöltő.
+                this.Text = NullávalFeltöltő(x.Hours) + ":" + NullávalFeltöltő(x.Minutes) + ":" + NullávalFeltöltő(x.Seconds);
+            }
+        }
+
+        /// <summary>
+        /// Two-digit absolute value, e.g. -7 gives "07" and -42 gives "42".
+        /// </summary>
+        private string NullávalFeltöltő(int p)
+        {
+            string válasz = "0" + Math.Abs(p).ToString();
+            válasz = válasz.Substring(válasz.Length - 2);
+            return válasz;
+
+        }
+
+        public void Start(int pMásodpercekSzáma)
+        {
+            myMásodpercekSzámaKezdetben = pMásodpercekSzáma;
+            // Stores the end time, now plus the given seconds, e.g. 90 means 1 min 30 s from now.
+            kezdet = new DateTime(DateTime.Now.Ticks + new TimeSpan(0, 0, myMásodpercekSzámaKezdetben).Ticks);
+            // Immediate tick so the full time shows before the first interval; a start of 0
+            // seconds expires at once.
+            timerÓra_Tick(this, new EventArgs());
+            timerÓra.Enabled = true;
+        }
+
+        public void Stop()
+        {
+            timerÓra.Enabled = false;
+        }
+
+        private void időkijelző_ParentChanged(object sender, EventArgs e)
+        {
+            Méretez();
+        }
+
+        private void SzövegBeállítás()
+        {
+            this.Text = " 00:00:00 ";
+            this.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            Méretez();
+        }
+
+        private void Méretez()
+        {
+            if (this.FindForm() != null)
+            {
+                do
+                {
+                    this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size + 1f);
+                }
+                while (kisebb());
+                this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size - 1f);
+            }
+        }
+
+        private bool kisebb()
+        {
+            System.Drawing.Size méret = this.GetPreferredSize(new System.Drawing.Size());
+            return (méret.Width <= this.Width && méret.Height <= this.Height);
+
+        }
+
+        void időkijelző_Resize(object sender, EventArgs e)
+        {
+            Méretez();
+        }
+
+    }
+}
