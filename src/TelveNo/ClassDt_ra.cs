@@ -3,11 +3,11 @@ namespace TelveNo {
     /// Picture box holding five digit boxes that show the current time as "HH:MM"; the timer is off
     /// until Start is called.
     /// </summary>
-    internal class ClassDtÓra : System.Windows.Forms.PictureBox {
+    public class DigitálisÓra : System.Windows.Forms.PictureBox {
         private ClassDigitálisSzámjegy[] picBoxÍrásjegyek;
         private System.Windows.Forms.Timer timerÓramű;
 
-        public ClassDtÓra() {
+        public DigitálisÓra() {
             Alapbeállítás();
             ÍrásjegyekBeállítása();
             TimerÓraműBeállítása();
@@ -68,6 +68,11 @@ namespace TelveNo {
                 picBoxÍrásjegyek[i].Top = 0;
                 this.Controls.Add((System.Windows.Forms.Control)picBoxÍrásjegyek[i]);
             }
+        }
+
+        public System.Drawing.Color KijelzőSzíne {
+            get { return this.BackColor; }
+            set { this.BackColor = value; }
         }
 
         public int Magasság {

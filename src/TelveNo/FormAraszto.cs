@@ -316,7 +316,7 @@ namespace TelveNo
 
                 // Shown either always, or only when the result made it onto the list, depending on
                 // the setting.
-                if ((Beallitasok._SikerlistaMegjelenítése == SikerlistaMegjelenítésModja.Mindig) || (sik.BenneVanAListában))
+                if ((Beallitasok._SikerlistaMegjelenítése == SikerlistaMegjelenítése.Mindig) || (sik.BenneVanAListában))
                 {
                     sik.ShowDialog();
                 }

@@ -104,7 +104,7 @@ namespace TelveNo
 
             Pontszám=0; KövetkezőLerakásértJáróPontszám=5; 
             elteltIdőKijelző.Start();
-            közös.Történet.add("Új játék: " + kiválasztottSzókészlet.szókészletLeírás(),(int)közös.Eseménytípus_enum.Dominó_NewGame);
+            közös.Történet.add("Új játék: " + kiválasztottSzókészlet.szókészletLeírás(),2);
         }
 
 

@@ -9,7 +9,7 @@ namespace TelveNo
     /// </summary>
     public class FormÓra : Form
     {
-        ClassDtÓra kijelző;
+        DigitálisÓra kijelző;
 
         protected override void Dispose(bool disposing)
         {
@@ -34,7 +34,7 @@ namespace TelveNo
             this.Text = "Dratetec Dominó";
             // Half the working-area height; the width comes from Méretezés.
             this.Height = Screen.PrimaryScreen.WorkingArea.Height / 2;
-            kijelző = new ClassDtÓra();
+            kijelző = new DigitálisÓra();
             kijelző.Location = new System.Drawing.Point(0, 0);
             Méretezés();
             this.Controls.Add(kijelző);

@@ -231,7 +231,7 @@ namespace TelveNo
             }
             // Font sizing runs after the texts are set, because it measures them.
             Méretezés();
-            közös.Történet.add(esemény, Történet.szerzőjeFelhasználóTörténetek.Program);
+            közös.Történet.add(esemény, 2);
 
         }
 

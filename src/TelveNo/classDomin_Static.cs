@@ -18,7 +18,7 @@ namespace TelveNo
         public static void BelépésNaplózása()
         {
             functionJátékNeve(myJátékTípus);
-            közös.Történet.add("Belépés a " + myJátékNeve + " játékba", (int)közös.Eseménytípus_enum.Belépés);
+            közös.Történet.add("Belépés a " + myJátékNeve + " játékba", 1);
 
             myMegoldottFeladatokSzáma = 0;
         }
@@ -173,7 +173,7 @@ namespace TelveNo
             FormSikerlista FS = new FormSikerlista(JátékNeve, alaktípus, név, pontváltozó, rendezésikötésiSorrend);
             // The dialog opens only when it is set to always show or when the result made it onto
             // the list.
-            if (Beallitasok._SikerlistaMegjelenítése == SikerlistaMegjelenítése.MindigMegjelenik || FS.BenneVanAListában) 
+            if (Beallitasok._SikerlistaMegjelenítése == SikerlistaMegjelenítése.Mindig || FS.BenneVanAListában) 
                 FS.ShowDialog();
 
         

@@ -1,0 +1,8 @@
+namespace TelveNo
+{
+    public class ClassSzókészletTitkosírásDominóhoz
+    {
+        public ClassSzóÉsKép[] SzókészletSzavai() { return null; }
+        public string szókészletLeírás() { return ""; }
+    }
+}

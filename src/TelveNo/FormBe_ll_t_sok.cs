@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace TelveNo
+{
+    public class FormBeállítások : FormMinta
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace TelveNo
+{
+    public class FormBetűDominó : FormDominóAlapForm
+    {
+        public FormBetűDominó(EnumJátékTípusok pJátéktípus)
+            : base(pJátéktípus)
+        {
+        }
+    }
+}

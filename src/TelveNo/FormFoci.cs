@@ -1,0 +1,8 @@
+namespace TelveNo
+{
+    public class FormFoci : FormMinta
+    {
+        public void Büntetés() { }
+        public void ÚjBetű() { }
+    }
+}

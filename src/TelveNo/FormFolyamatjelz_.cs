@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace TelveNo
+{
+    public class FormFolyamatjelző : Form
+    {
+        public void ÉrtéketNövel()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace TelveNo
+{
+    public class FormHurraVisszaszámláló : FormMinta
+    {
+    }
+}

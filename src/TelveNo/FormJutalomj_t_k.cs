@@ -1,0 +1,9 @@
+namespace TelveNo
+{
+    public class FormJutalomjáték : FormMinta
+    {
+        public FormJutalomjáték(bool x)
+        {
+        }
+    }
+}

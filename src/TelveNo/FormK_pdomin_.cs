@@ -1,0 +1,10 @@
+namespace TelveNo
+{
+    public class FormKépdominó : FormDominóAlapForm
+    {
+        public FormKépdominó(EnumJátékTípusok pJátéktípus)
+            : base(pJátéktípus)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace TelveNo
+{
+    public class FormSzóKépDominó : FormDominóAlapForm
+    {
+        public FormSzóKépDominó(EnumJátékTípusok pJátéktípus)
+            : base(pJátéktípus)
+        {
+        }
+    }
+}

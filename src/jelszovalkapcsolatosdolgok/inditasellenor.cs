@@ -1,0 +1,7 @@
+namespace jelszovalkapcsolatosdolgok
+{
+    class inditasellenor
+    {
+        public bool MehetTovább;
+    }
+}
