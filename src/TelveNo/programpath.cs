@@ -26,6 +26,7 @@ namespace TelveNo
         public static string FociKépek { get { return path + "foci/"; } }
         public static string SzókészletekHelye { get { return path + "szokeszletek/"; } }
         public static string TitkosírásjelekKönyvtára { get { return path + "titkosiras/"; } }
+        public static string SzóKépek { get { return path + "szokepek/"; } }
         public static string Súgó { get { return path + "sugo/"; } }
         public static string Sikerlisták { get { return path + "sikerlistak/"; } }
 
