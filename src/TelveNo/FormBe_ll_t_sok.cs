@@ -201,7 +201,6 @@ namespace TelveNo
                 int hely = sor.IndexOf('=');
                 if (hely < 0) continue;
                 PropertyInfo p = typeof(Beallitasok).GetProperty(sor.Substring(0, hely).Trim());
-                if (p == null || !p.CanWrite) continue;
                 p.SetValue(null, Érték(p.PropertyType, sor.Substring(hely + 1).Trim()), null);
             }
         }
