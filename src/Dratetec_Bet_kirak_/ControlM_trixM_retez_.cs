@@ -44,6 +44,8 @@ namespace Dratetec_Betűkirakó {
                 // Pointer position becomes a 1-based cell count: with 25 px cells, X = 60 gives
                 // 60/25+1 = 3.4, so 3 columns.
                 this.JelenlegiKijelölésMérete = new System.Drawing.Point((int)(e.X / egységméret.Width + 1), (int)(e.Y / egységméret.Height + 1));
+                // Shows the chosen size in the form's title; the control must sit on a form.
+                this.FindForm().Text = this.JelenlegiKijelölésMérete.ToString();
                 // The event fires only when clamping has left a different size than before.
                 if (!előzőÉrték.Equals(myJelenlegiKijelölésMérete)) {
                     this.ÉrtékÁtállításEsemény(myJelenlegiKijelölésMérete);
