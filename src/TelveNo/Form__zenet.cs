@@ -33,13 +33,13 @@ namespace TelveNo
                 szöveg = nyelvek.fordít("Kitűnő megoldás!") + "\n" + nyelvek.fordít("Gratulálok!");
                 Random r = new Random();
                 // Next(9) gives g0–g8; each of those files must exist, or FromFile throws.
-                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic\g" + r.Next(9).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic/g" + r.Next(9).ToString().Trim() + ".wmf");
             }
             else
             {
                 Random r = new Random();
                 // Next(4) gives v0–v3.
-                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic\v" + r.Next(4).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic/v" + r.Next(4).ToString().Trim() + ".wmf");
                 szöveg = nyelvek.fordít("Ez sajnos nem jó!") + "\n" + nyelvek.fordít("Kérlek, próbáld meg újra!");
             }
         }
@@ -56,12 +56,12 @@ namespace TelveNo
                 // The given result replaces the first line of praise; the failure text ignores it.
                 szöveg = eredmény + "\n" + nyelvek.fordít("Gratulálok!");
                 Random r = new Random();
-                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic\g" + r.Next(9).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic/g" + r.Next(9).ToString().Trim() + ".wmf");
             }
             else
             {
                 Random r = new Random();
-                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic\v" + r.Next(4).ToString().Trim() + ".wmf");
+                pic_üzenetkép.Image = Image.FromFile(pth + @"gratpanpic/v" + r.Next(4).ToString().Trim() + ".wmf");
                 szöveg = nyelvek.fordít("Ez sajnos nem jó!") + "\n" + nyelvek.fordít("Kérlek, próbáld meg újra!");
             }
         }
