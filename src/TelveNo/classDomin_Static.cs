@@ -416,14 +416,15 @@ namespace TelveNo
         public static Size MéretMeghatározás() //solution space-ből kiszámoljuk, hogy mennyi területe marad a dominónak és ebből kiszámoljuk, hogy milyen méretű legyen egy dominóelem
         {
             Size dominóMéret=new Size();
-            // Leaves room for five tile widths across and 7.3 tile heights down, after one more
-            // Térköz.
-            dominóMéret.Width=RendelkezésreÁllóTerület.Width / 5;
+            // Leaves room for six tile widths across (place 12 stands (width − 6 tile widths) / 3
+            // plus two tile widths from the left, so with less the board starts off the window)
+            // and 7.3 tile heights down, after one more Térköz.
+            dominóMéret.Width=RendelkezésreÁllóTerület.Width / 6;
             dominóMéret.Height = (int)((RendelkezésreÁllóTerület.Height - Beallitasok.Térköz) / 7.3);
 
-            // Forces width = 2 × height. Example: an area of 780×580 with Térköz 10 gives 156 and
-            // 570/7.3 = 78. Since 156 is not above 156, height becomes 78 and width 156. An area
-            // of 1000×580 gives a width of 200, which is cut to 156.
+            // Forces width = 2 × height. Example: an area of 780×580 with Térköz 10 gives 130 and
+            // 570/7.3 = 78. Since 130 is not above 156, height becomes 65 and width 130. An area
+            // of 1000×580 gives a width of 166, which is cut to 156.
             if (dominóMéret.Width > dominóMéret.Height * 2) dominóMéret.Width = dominóMéret.Height * 2;
             else
             {
