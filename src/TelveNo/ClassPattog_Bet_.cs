@@ -220,9 +220,11 @@ namespace TelveNo {
             this.Height = this.Width;
             this.Location = new System.Drawing.Point(this.Left + csökkentésköz / 2, this.Top + csökkentésköz / 2);
             this.Font = hasznos.betűméretezés(this);
-            // Once smaller than one step the parent removes the tile; without a ClassFociJátéktér
-            // parent the timer keeps running and the width goes negative.
+            // Once smaller than one step the tile stops and the parent removes it; without a
+            // ClassFociJátéktér parent nothing removes it.
             if (this.Width < csökkentésköz) {
+                timerMegszüntető.Enabled = false;
+                Stop();
                 if (this.Parent != null) {
                     if (this.Parent is ClassFociJátéktér) {
                         ((ClassFociJátéktér)this.Parent).BetűtKitöröl(this);
