@@ -237,8 +237,8 @@ namespace TelveNo
 
         public static void FociHang(string fájl)
         {
-            // All calls share one static player.
-            engine.SoundLocation = fájl;
+            // Each call gets its own player: a shared one reloaded while still loading crashed.
+            System.Media.SoundPlayer engine = new System.Media.SoundPlayer(fájl);
             engine.Play();
         }
 
