@@ -330,9 +330,11 @@ namespace TelveNo
         private void JátéktáblaBeállítás()
         {
             játéktábla = new ÁrasztóJátéktábla();
-            // Takes the full client height minus two spacings and the task label.
-            játéktábla.Height = this.ClientSize.Height -
-                Beallitasok.Térköz * 2 - labelFeladat.Height;
+            // Takes the full client height minus two spacings and the task label, but no more than
+            // lets the letter set, the board and the displays (a third of it) fit side by side.
+            játéktábla.Height = Math.Min(this.ClientSize.Height -
+                Beallitasok.Térköz * 2 - labelFeladat.Height,
+                (int)((this.ClientSize.Width - Beallitasok.Térköz * 8) / (1 + 1.0 / Beallitasok.ÁrasztóBetűkészletMérete + 1.0 / 3)));
             this.Controls.Add(játéktábla);
             játéktábla.MátrixMérete = Beallitasok.ÁrasztóJátéktáblaMérete;
         }

@@ -303,14 +303,12 @@ namespace TelveNo
                 //Ha módosították az ablak méretét
                 if (Beallitasok.HurraAblakMérete != eredetiablakméret)
                 {
-                    Visible = false;
                     Átméretez();
                     //Ha rosszul álltak be értékek, akkor erre figyelni kell
                     LabelSzövegBeállítás(labelLeosztásokSzáma, "0");
                     LabelSzövegBeállítás(labelJó, "0");
                     LabelSzövegBeállítás(labelMegnyerhetőKártyákSzáma, "0");
                     LabelSzövegBeállítás(labelSajátKártyákSzáma, "0");
-                    Visible = true;
                 }
                 //Képek beállítása
                 KépekBetöltése();
@@ -327,8 +325,8 @@ namespace TelveNo
                 közös.Történet.add("Belépés a Hurrá játékba!", 1);
                 közös.Történet.add("Új játék: " + Beallitasok.HurraLeosztásokSzáma.ToString() +
                     " leosztás, " + Beallitasok.HurraSebesség.ToString() + "mp sebesség, " +
-                    (Beallitasok.HurraGyorsulás * 10).ToString() + "% gyorsulás, " +
-                    (Beallitasok.HurraLassulás * 10).ToString() + "% lassulás", 2);
+                    Beallitasok.HurraGyorsulás.ToString() + "% gyorsulás, " +
+                    Beallitasok.HurraLassulás.ToString() + "% lassulás", 2);
             }
         }
         #region FeladatHangLejátszás

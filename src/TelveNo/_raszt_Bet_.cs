@@ -2,8 +2,17 @@ using System.Windows.Forms;
 
 namespace TelveNo
 {
+    /// <summary>
+    /// Az Árasztó játéktáblájának egy mezője. A VoltMár jelzi, hogy a bejárás már érintette.
+    /// </summary>
     public class ÁrasztóBetű : Label
     {
-        public bool VoltMár;
+        bool myVoltMár;
+
+        public bool VoltMár
+        {
+            get { return myVoltMár; }
+            set { myVoltMár = value; }
+        }
     }
 }

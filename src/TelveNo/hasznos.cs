@@ -123,9 +123,28 @@ namespace TelveNo
             return szám;
         }
 
+        /// <summary>
+        /// Pontosan darab betű az összetéveszthető betűk csoportjából (szóközzel elválasztott
+        /// betűk, pl. "b d p q g"), véletlen sorrendben. Ha a csoport kisebb, a betűk ismétlődnek.
+        /// </summary>
         public static string[] PontosanMeghatározottSzámúÖsszetéveszthetőBetű(string alapbetűk, int darab)
         {
-            return new string[darab];
+            string[] csoport = alapbetűk.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            Random r = new Random();
+            //Összekeverjük a csoportot
+            for (int i = csoport.Length - 1; i > 0; i--)
+            {
+                int j = r.Next(i + 1);
+                string csere = csoport[i];
+                csoport[i] = csoport[j];
+                csoport[j] = csere;
+            }
+            string[] eredmény = new string[darab];
+            for (int i = 0; i < darab; i++)
+            {
+                eredmény[i] = csoport[i % csoport.Length];
+            }
+            return eredmény;
         }
 
         public static void Hanglejátszás(string fájl)
