@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -105,10 +104,6 @@ namespace TelveNo.Tests
         [Fact]
         public void HurráAblakméretVáltozásaUtánNemJönÚjraAVisszaszámláló()
         {
-            //A Hurrá 12 képet húz; amíg a titkosírásjelek nincsenek itt, a csengő képe áll be helyettük
-            Directory.CreateDirectory(programpath.TitkosírásjelekKönyvtára);
-            for (int i = Directory.GetFiles(programpath.TitkosírásjelekKönyvtára, "*.wmf").Length; i < 12; i++)
-                File.Copy(programpath.HurráHely + "csengofel.wmf", programpath.TitkosírásjelekKönyvtára + "proba" + i + ".wmf", true);
             Beallitasok._FeladatokHangosIsmertetése = false;
             Beallitasok.HurraAblakMérete = 95;
             int párbeszédek = 0;
