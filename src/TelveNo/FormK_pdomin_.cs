@@ -1,10 +1,103 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
 namespace TelveNo
 {
     public class FormKépdominó : FormDominóAlapForm
     {
+        private System.ComponentModel.IContainer components = null;
+
+        // A játék kilenc képe (a szóképek képei).
+        private ClassSzóÉsKép[] kiválasztottKépek;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+
         public FormKépdominó(EnumJátékTípusok pJátéktípus)
             : base(pJátéktípus)
         {
+            InitializeComponent();
+            ablakbeállítás();
+            Súgófájl = "kepdomino";
+        }
+
+        private void ablakbeállítás()
+        {
+            ÚjJáték();
+        }
+
+        protected override void ÚjJáték()
+        {
+            Takarítás();
+            VéletlenKépekVálasztása();
+            DominóSzópárokBeállítása();
+            DominókFeltöltése();
+            CserehelyEllenőrzés();
+            Pontszám = 0;
+            KövetkezőLerakásértJáróPontszám = 5;
+            elteltIdőKijelző.Start();
+            közös.Történet.add("Új játék: " + szókészletLeírás(), 2);
+        }
+
+        private void VéletlenKépekVálasztása()
+        {
+            // Kilenc különböző kép a szóképek közül; két fél akkor illik, ha ugyanaz a szavuk.
+            List<string> fájlok = new List<string>(Directory.GetFiles(programpath.SzóKépek, "*.szt"));
+            kiválasztottKépek = new ClassSzóÉsKép[9];
+            for (int i = 0; i < 9; i++)
+            {
+                int ind = classDominóStatic.Rnd.Next(fájlok.Count);
+                kiválasztottKépek[i] = new ClassSzóÉsKép(enumDominóFélKijelzőTípus.kép);
+                kiválasztottKépek[i].SzövegFileNév = fájlok[ind];
+                fájlok.RemoveAt(ind);
+            }
+        }
+
+        private string szókészletLeírás()
+        {
+            string leírás = "";
+            for (int i = 0; i < kiválasztottKépek.Length; i++)
+            {
+                if (i > 0) leírás += ", ";
+                leírás += kiválasztottKépek[i].Szó;
+            }
+            return leírás;
+        }
+
+        private void DominóSzópárokBeállítása()
+        {
+            // Minden kép önmagával és minden későbbivel párt alkot: 9 képből 45 dominó.
+            dominóSzópárok = new ClassSzópár[45];
+            int ind = 0;
+            for (int i = 0; i < kiválasztottKépek.Length; i++)
+            {
+                for (int j = i; j < kiválasztottKépek.Length; j++)
+                {
+                    dominóSzópárok[ind] = new ClassSzópár(kiválasztottKépek[i], kiválasztottKépek[j]);
+                    dominóSzópárok[ind].Használt = false;
+                    ind++;
+                }
+            }
+        }
+
+        protected override void LegszélesebbSzóKeresése()
+        {
+            // Képeknél nincs szélesség és betűméret: az első kép kerül dupla dominóként a 12-es
+            // helyre (a kilenc kép sorrendje véletlen).
+            dominóHelyek[12].Szópár = new ClassSzópár(kiválasztottKépek[0], kiválasztottKépek[0]);
         }
     }
 }

@@ -1,10 +1,141 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
 namespace TelveNo
 {
     public class FormSzóKépDominó : FormDominóAlapForm
     {
+        private System.ComponentModel.IContainer components = null;
+
+        // A játék kilenc szava, képpel.
+        private ClassSzóÉsKép[] kiválasztottSzavak;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+
         public FormSzóKépDominó(EnumJátékTípusok pJátéktípus)
             : base(pJátéktípus)
         {
+            InitializeComponent();
+            ablakbeállítás();
+            Súgófájl = "szokepdomino";
+        }
+
+        private void ablakbeállítás()
+        {
+            ÚjJáték();
+        }
+
+        protected override void ÚjJáték()
+        {
+            Takarítás();
+            VéletlenSzókészletVálasztás();
+            DominóSzópárokBeállítása();
+            DominókFeltöltése();
+            CserehelyEllenőrzés();
+            Pontszám = 0;
+            KövetkezőLerakásértJáróPontszám = 5;
+            elteltIdőKijelző.Start();
+            közös.Történet.add("Új játék: " + szókészletLeírás(), 2);
+        }
+
+        /// <summary>
+        /// A szóképek közül azok, amelyeknek a beállított nyelvű szava a beállított hosszúságú.
+        /// A szótagoló kötőjelek nem számítanak bele a hosszba.
+        /// </summary>
+        internal static List<ClassSzóÉsKép> MegfelelőSzavak()
+        {
+            List<ClassSzóÉsKép> válasz = new List<ClassSzóÉsKép>();
+            // A kép neve a szövegfájlé, csak az utolsó betűje 'f' (alma.szt - alma.szf).
+            string[] fájlok = Directory.GetFiles(programpath.SzóKépek, "*.szt");
+            for (int i = 0; i < fájlok.Length; i++)
+            {
+                ClassSzóÉsKép szó = new ClassSzóÉsKép(enumDominóFélKijelzőTípus.szöveg);
+                szó.SzövegFileNév = fájlok[i];
+                int hossz = szó.Szó.Replace("-", "").Length;
+                if (hossz >= Beallitasok.SzóKépDominóSzóhosszMinimum && hossz <= Beallitasok.SzóKépDominóSzóhosszMaximum)
+                {
+                    válasz.Add(szó);
+                }
+            }
+            return válasz;
+        }
+
+        private void VéletlenSzókészletVálasztás()
+        {
+            // Kilenc különböző szó a megfelelők közül; kevesebb megfelelő szónál ez hibára fut.
+            List<ClassSzóÉsKép> megfelelők = MegfelelőSzavak();
+            kiválasztottSzavak = new ClassSzóÉsKép[9];
+            for (int i = 0; i < 9; i++)
+            {
+                int ind = classDominóStatic.Rnd.Next(megfelelők.Count);
+                kiválasztottSzavak[i] = megfelelők[ind];
+                megfelelők.RemoveAt(ind);
+            }
+        }
+
+        private string szókészletLeírás()
+        {
+            string leírás = "";
+            for (int i = 0; i < kiválasztottSzavak.Length; i++)
+            {
+                if (i > 0) leírás += ", ";
+                leírás += kiválasztottSzavak[i].Szó;
+            }
+            return leírás;
+        }
+
+        private void DominóSzópárokBeállítása()
+        {
+            // Minden szó önmagával és minden későbbivel párt alkot: 9 szóból 45 dominó.
+            dominóSzópárok = new ClassSzópár[45];
+            int ind = 0;
+            for (int i = 0; i < kiválasztottSzavak.Length; i++)
+            {
+                for (int j = i; j < kiválasztottSzavak.Length; j++)
+                {
+                    dominóSzópárok[ind] = new ClassSzópár(kiválasztottSzavak[i], kiválasztottSzavak[j]);
+                    dominóSzópárok[ind].Használt = false;
+                    ind++;
+                }
+            }
+        }
+
+        protected override void LegszélesebbSzóKeresése()
+        {
+            // A 12-es helyre a legszélesebb szó kerül dupla dominóként, szóként mindkét felén,
+            // így a betűméret igazítható hozzá.
+            Label l = new Label();
+            Controls.Add(l);
+            int maxSzélesség = 0;
+            int kiválasztottSzó = 0;
+            for (int i = 0; i < kiválasztottSzavak.Length; i++)
+            {
+                l.Text = kiválasztottSzavak[i].Szó;
+                int aktSzélesség = l.GetPreferredSize(new Size()).Width;
+                if (aktSzélesség > maxSzélesség)
+                {
+                    maxSzélesség = aktSzélesség;
+                    kiválasztottSzó = i;
+                }
+            }
+            dominóHelyek[12].Szópár = new ClassSzópár(kiválasztottSzavak[kiválasztottSzó], kiválasztottSzavak[kiválasztottSzó]);
+            dominóHelyek[12].FontBeállítás();
+            l.Dispose();
         }
     }
 }
