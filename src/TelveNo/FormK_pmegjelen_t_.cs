@@ -61,11 +61,9 @@ namespace TelveNo
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && (components != null))
             {
-                // A kép fájlját az Image.FromFile zárolja, amíg a kép él.
-                if (pictureBoxKép.Image != null) pictureBoxKép.Image.Dispose();
-                if (components != null) components.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
