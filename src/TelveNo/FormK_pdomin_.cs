@@ -93,11 +93,5 @@ namespace TelveNo
             }
         }
 
-        protected override void LegszélesebbSzóKeresése()
-        {
-            // Képeknél nincs szélesség és betűméret: az első kép kerül dupla dominóként a 12-es
-            // helyre (a kilenc kép sorrendje véletlen).
-            dominóHelyek[12].Szópár = new ClassSzópár(kiválasztottKépek[0], kiválasztottKépek[0]);
-        }
     }
 }
