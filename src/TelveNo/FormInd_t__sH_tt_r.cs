@@ -20,14 +20,14 @@ namespace TelveNo {
             // the settings.
             if (Beallitasok._FeketeHáttérAblakokMögött && Beallitasok._Óra) {
                 óra = new DigitálisÓra();
-                óra.Height = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height / 30;
-                óra.Width = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width / 10;
+                óra.Magasság = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height / 30;
                 óra.Left = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - óra.Width;
                 // Top uses the full screen height while the rest uses the working area, so the
                 // clock sits at the very bottom edge.
                 óra.Top = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - óra.Height;
                 óra.KijelzőSzíne = Beallitasok._ÓraSzíne;
                 this.Controls.Add(óra);
+                óra.Start();
             }
         }
 
@@ -36,6 +36,7 @@ namespace TelveNo {
         /// </summary>
         private void FormIndítóÉsHáttér_Load(object sender, System.EventArgs e) {
             indítandóform.ShowDialog();
+            if (óra != null) óra.Stop();
             this.Close();
         }
 

@@ -119,9 +119,9 @@ namespace közös
                 string idő = "0" + DateTime.Now.ToLongTimeString();
                 idő = idő.Substring(idő.Length - 8);
                 idő = idő.Replace(":", "-");
-                string filenév = játékosAdatok.sajátkönyvtár() + "autosave - " + DateTime.Now.ToShortDateString() + " " + idő + ".htm";
-                // Date separators that are slashes would act as directories in the path.
-                filenév = filenév.Replace("/", "-");
+                // Date separators that are slashes would act as directories in the path; only the
+                // date is changed, as the folder itself may be written with slashes.
+                string filenév = játékosAdatok.sajátkönyvtár() + "autosave - " + DateTime.Now.ToShortDateString().Replace("/", "-") + " " + idő + ".htm";
                 System.IO.StreamWriter kiir;
                 try
                 {
