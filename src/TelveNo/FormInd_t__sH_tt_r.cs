@@ -35,6 +35,8 @@ namespace TelveNo {
         /// ShowDialog blocks until the game window closes; the backdrop then closes itself as well.
         /// </summary>
         private void FormIndítóÉsHáttér_Load(object sender, System.EventArgs e) {
+            // Mono alatt a Maximized nem érvényesül, ezért a képernyő helyét és méretét kapja meg.
+            this.Bounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
             indítandóform.ShowDialog();
             if (óra != null) óra.Stop();
             this.Close();
