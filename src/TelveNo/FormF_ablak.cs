@@ -323,6 +323,9 @@ namespace TelveNo
     private void FolyamatjelzőLeállítás()
     {
       szál.Interrupt();
+      // Waits until the worker has closed its window: under Mono two threads building or closing
+      // windows at once corrupt memory in libgdiplus/Xlib.
+      szál.Join();
     }//esub
 
     /// <summary>
@@ -332,10 +335,11 @@ namespace TelveNo
     /// </summary>
     private void FolyamatjelzőSzámlálóNövelés()
     {
-      Türelem = new FormFolyamatjelző();
-      Türelem.Show();
       try
       {
+        // Inside the try: the Interrupt may come while Show still waits (seen under Mono).
+        Türelem = new FormFolyamatjelző();
+        Türelem.Show();
         while (true)
         {
           Türelem.ÉrtéketNövel();
@@ -344,7 +348,7 @@ namespace TelveNo
       }
       catch (Exception)
       {
-        Türelem.Close();
+        if (Türelem != null) Türelem.Close();
       }
     }//esub
 
