@@ -34,6 +34,7 @@ namespace közös
             this.textBoxTörténet.Name = "textBoxTörténet";
             this.textBoxTörténet.ReadOnly = true;
             this.textBoxTörténet.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.textBoxTörténet.TabIndex = 1;
             this.textBoxTörténet.WordWrap = false;
             //
             // buttonAdatmódosítás
@@ -41,6 +42,7 @@ namespace közös
             this.buttonAdatmódosítás.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.buttonAdatmódosítás.Height = 40;
             this.buttonAdatmódosítás.Name = "buttonAdatmódosítás";
+            this.buttonAdatmódosítás.TabIndex = 0;
             this.buttonAdatmódosítás.UseVisualStyleBackColor = true;
             //
             // Form_történetmegjelenítő
