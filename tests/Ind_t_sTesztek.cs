@@ -32,5 +32,30 @@ namespace TelveNo.Tests
             Assert.False(ellenőr.MehetTovább);
             Assert.Equal(new[] { "Dratetec Dominó" }, ablakok);
         }
+
+        /// <summary>
+        /// Az ellenőrzés mögött induló főablak tíz indítógombja a feliratával, egymástól külön,
+        /// az ablakon belül.
+        /// </summary>
+        [Fact]
+        public void AFőablakTízIndítógombjaKülönÁllAzAblakban()
+        {
+            using (FormFőablak főablak = new FormFőablak())
+            {
+                List<Indítógomb> gombok = new List<Indítógomb>();
+                foreach (Control c in főablak.Controls)
+                {
+                    if (c is Indítógomb) gombok.Add((Indítógomb)c);
+                }
+
+                Assert.Equal(10, gombok.Count);
+                Assert.Contains(gombok, g => g.Text == " www.cyveno.example ");
+                foreach (Indítógomb g in gombok)
+                {
+                    Assert.True(főablak.ClientRectangle.Contains(g.Bounds), g.Text);
+                    Assert.DoesNotContain(gombok, m => m != g && m.Bounds.IntersectsWith(g.Bounds));
+                }
+            }
+        }
     }
 }

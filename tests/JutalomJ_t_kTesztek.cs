@@ -125,6 +125,8 @@ namespace TelveNo.Tests
                 Assert.Equal(1, párbeszédek);
                 Assert.True(f.Visible);
                 Assert.True(f.Width < eredeti.Width);
+                //A játékos bezárja az ablakot: ez állítja le a sávot
+                f.Close();
             }
             Beallitasok.HurraAblakMérete = 95;
         }

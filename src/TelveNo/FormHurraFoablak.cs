@@ -219,7 +219,8 @@ namespace TelveNo
 
         void FormFoablak_megnőttEsemény()
         {
-            this.pline.Start();
+            // A lap a bezárt ablakban is végignő; a sáv csak a látható játékban indul újra.
+            if (Visible) this.pline.Start();
         }
         
         private void CimkékBeállítása()
