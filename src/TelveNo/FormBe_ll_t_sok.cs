@@ -73,6 +73,8 @@ namespace TelveNo
         void FormBeállítások_VisibleChanged(object sender, EventArgs e)
         {
             if (!Visible) return;
+            // A program indulásakor készült ablak ablakkezelő nélkül a főablak mögött maradna.
+            BeginInvoke(new MethodInvoker(BringToFront));
             checkBoxÓra.Checked = Beallitasok._Óra;
             színÓra.MegjelenítendőSzín = Beallitasok._ÓraSzíne;
             színAblakHáttér.MegjelenítendőSzín = Beallitasok._AblakHáttérszíne;

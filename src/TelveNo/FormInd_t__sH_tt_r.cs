@@ -37,6 +37,8 @@ namespace TelveNo {
         private void FormIndítóÉsHáttér_Load(object sender, System.EventArgs e) {
             // Mono alatt a Maximized nem érvényesül, ezért a képernyő helyét és méretét kapja meg.
             this.Bounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+            // Ablakkezelő nélkül a háttér előtt létrehozott játékablak a háttér mögött maradna.
+            indítandóform.Shown += delegate { indítandóform.BringToFront(); };
             indítandóform.ShowDialog();
             if (óra != null) óra.Stop();
             this.Close();
