@@ -61,7 +61,6 @@ namespace TelveNo
         }
 
         static Random rnd = new Random();
-        static System.Media.SoundPlayer engine = new System.Media.SoundPlayer();
 
         /// <summary>
         /// Keeps a Térköz margin on all four sides. A client area of 800×600 with Térköz 10 gives
@@ -238,8 +237,7 @@ namespace TelveNo
         public static void FociHang(string fájl)
         {
             // Each call gets its own player: a shared one reloaded while still loading crashed.
-            System.Media.SoundPlayer engine = new System.Media.SoundPlayer(fájl);
-            engine.Play();
+            hasznos.Hanglejátszás(fájl);
         }
 
         public static int Helykereső(Point közép, ClassDominóHely[] dominóHelyek)
