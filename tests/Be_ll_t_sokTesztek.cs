@@ -1,7 +1,10 @@
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using TelveNo;
 using Xunit;
 
@@ -28,6 +31,55 @@ namespace TelveNo.Tests
 
                 Assert.Equal(!ikon, Beallitasok._JutalomjátékokIkonjaMegjelenítve);
                 Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), Beallitasok._ÓraSzíne.ToArgb());
+            }
+            finally
+            {
+                File.WriteAllText(Fájl, eredeti);
+                FormBeállítások.Betöltés();
+            }
+        }
+
+        static T Mező<T>(FormBeállítások ablak, string név)
+        {
+            return (T)typeof(FormBeállítások).GetField(név, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ablak);
+        }
+
+        [Fact]
+        public void AzOkJátszhatatlanSzókészletetNemMentAHurraÉsAzAblakokAMentettÉrtékekkelNyílnak()
+        {
+            string eredeti = File.ReadAllText(Fájl);
+            try
+            {
+                using (FormBeállítások ablak = new FormBeállítások())
+                {
+                    ablak.Show();
+                    Button ok = Mező<Button>(ablak, "buttonOk");
+                    CheckedListBox szókészletek = Mező<CheckedListBox>(ablak, "checkedListBoxSzókészletek");
+                    System.Windows.Forms.Timer üzenetzáró = new System.Windows.Forms.Timer();
+                    üzenetzáró.Interval = 200;
+                    üzenetzáró.Tick += (s, e) =>
+                    {
+                        foreach (Form üzenet in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList()) üzenet.Close();
+                    };
+                    üzenetzáró.Start();
+                    szókészletek.SetItemChecked(0, false);
+                    ok.PerformClick();
+                    üzenetzáró.Stop();
+                    Assert.Equal(eredeti, File.ReadAllText(Fájl));
+                    Assert.Equal(2, Beallitasok.SzódominóEngedélyezettSzókészletek.Length);
+
+                    szókészletek.SetItemChecked(0, true);
+                    Mező<ClassSzinMegjelenítőVezérlő>(ablak, "színAblakHáttér").MegjelenítendőSzín = Color.FromArgb(1, 2, 3);
+                    NumericUpDown[] hurra = typeof(FormBeállítások).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(m => m.Name.StartsWith("numericHurra")).Select(m => (NumericUpDown)m.GetValue(ablak)).ToArray();
+                    foreach (bool legnagyobb in new[] { true, false })
+                    {
+                        foreach (NumericUpDown n in hurra) n.Value = legnagyobb ? n.Maximum : n.Minimum;
+                        ok.PerformClick();
+                        using (FormHurraVisszaszámláló visszaszámláló = new FormHurraVisszaszámláló())
+                            Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), visszaszámláló.BackColor.ToArgb());
+                    }
+                }
             }
             finally
             {

@@ -154,7 +154,21 @@ namespace TelveNo.Tests
                 for (int i = 1; i < 25; i++)
                     if (i != 12) f.Helyek[i].Szópár = new ClassSzópár(dupla.ElsőSzó, i == 1 ? pár.ElsőSzó : dupla.MásodikSzó);
 
+                // A gratuláló panel alatt a lerakott kocka már nem lóg a táblán.
+                Beallitasok._GratulációTípusa = enumGratulációTípusok.SzövegÉsGratulálóPanel;
+                Beallitasok._BeszélőGratulációEngedélyezett = false;
+                bool aTáblán = true;
+                System.Windows.Forms.Timer panelzáró = new System.Windows.Forms.Timer();
+                panelzáró.Interval = 100;
+                panelzáró.Tick += (s, e) =>
+                {
+                    panelzáró.Stop();
+                    aTáblán = f.Kockák.Contains(kocka) && kocka.Bounds.IntersectsWith(f.Helyek[0].Bounds);
+                    foreach (Form_üzenet panel in Application.OpenForms.OfType<Form_üzenet>().ToList()) panel.Close();
+                };
+                panelzáró.Start();
                 Húz(kocka, 0, f.Helyek[0].középpont);
+                Assert.False(aTáblán);
 
                 Assert.Equal(megoldások + 1, classDominóStatic.MegoldottFeladatokSzáma);
                 Assert.Equal(fokozat + 1, f.Fokozat);

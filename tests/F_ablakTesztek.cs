@@ -110,7 +110,7 @@ namespace TelveNo.Tests
         }
 
         [Fact]
-        public void ANaplóÚjNevetVeszAmitAzAutomatikusMentésIsVisz()
+        public void ANaplóÚjNevetVeszAmitAzAutomatikusMentésIsViszÉsABezárásRendelésiOldaltNyit()
         {
             Beallitasok._AutomatikusMentésEngedélyezve = true;
             játékosAdatok.név = "Anonymus";
@@ -138,9 +138,14 @@ namespace TelveNo.Tests
                 Assert.Contains("Első játék", kiírás);
             }
 
+            // A rendelési oldal a főablak bezárásakor, ha be van kapcsolva.
+            Helyettesítők();
+            Beallitasok._ReklámAVégén = true;
             FormFőablak f = new FormFőablak();
             f.Show();
             f.Close();
+            Beallitasok._ReklámAVégén = false;
+            Assert.True(Naplóban("bongeszo: http://cyveno.example/megrendel/szodomino.htm"));
             string[] mentések = Directory.GetFiles(mappa, "autosave - *.htm");
             játékosAdatok.név = "Anonymus";
             Assert.Single(mentések);

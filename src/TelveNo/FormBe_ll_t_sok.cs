@@ -75,6 +75,7 @@ namespace TelveNo
             if (!Visible) return;
             // A program indulásakor készült ablak ablakkezelő nélkül a főablak mögött maradna.
             BeginInvoke(new MethodInvoker(BringToFront));
+            BackColor = Beallitasok._AblakHáttérszíne;
             checkBoxÓra.Checked = Beallitasok._Óra;
             színÓra.MegjelenítendőSzín = Beallitasok._ÓraSzíne;
             színAblakHáttér.MegjelenítendőSzín = Beallitasok._AblakHáttérszíne;
@@ -136,6 +137,12 @@ namespace TelveNo
         //OK: a vezérlők értékei a beállításokba és a fájlba kerülnek.
         void buttonOk_Click(object sender, EventArgs e)
         {
+            // A szódominó új játékhoz a jelenlegitől eltérő engedélyezett szókészletet keres.
+            if (checkedListBoxSzókészletek.CheckedItems.Count < 2)
+            {
+                MessageBox.Show("Legalább két szókészletet engedélyezni kell!");
+                return;
+            }
             Beallitasok._Óra = checkBoxÓra.Checked;
             Beallitasok._ÓraSzíne = színÓra.MegjelenítendőSzín;
             Beallitasok._AblakHáttérszíne = színAblakHáttér.MegjelenítendőSzín;
@@ -187,6 +194,7 @@ namespace TelveNo
             Beallitasok.ÁrasztóHasználhatóBetűkKészlete = textBoxÁrasztóBetűk.Text.Split(',');
 
             Mentés();
+            DialogResult = DialogResult.OK;
         }
 
         //A beállítások fájlja a program mellett.
@@ -356,10 +364,10 @@ namespace TelveNo
 
             t = Lap("Hurrá");
             this.numericHurraLeosztások = Szám(t, "Leosztások száma", 1, 100);
-            this.numericHurraSebesség = Szám(t, "Sebesség", 1, 100);
-            this.numericHurraGyorsulás = Szám(t, "Gyorsulás (%)", 0, 100);
+            this.numericHurraSebesség = Szám(t, "Sebesség", 1, 60);
+            this.numericHurraGyorsulás = Szám(t, "Gyorsulás (%)", 0, 50);
             this.numericHurraLassulás = Szám(t, "Lassulás (%)", 0, 100);
-            this.numericHurraAblakMérete = Szám(t, "Ablak mérete (%)", 10, 100);
+            this.numericHurraAblakMérete = Szám(t, "Ablak mérete (%)", 30, 100);
 
             t = Lap("Árasztó");
             this.mátrixMéretezőJátéktábla = Sor(t, "Játéktábla mérete", new Dratetec_Betűkirakó.ControlMátrixMéretező());
@@ -374,7 +382,6 @@ namespace TelveNo
             this.buttonOk.Text = "OK";
             this.buttonOk.Location = new Point(560, 620);
             this.buttonOk.Size = new Size(100, 30);
-            this.buttonOk.DialogResult = DialogResult.OK;
             this.buttonOk.Click += new EventHandler(buttonOk_Click);
             this.buttonMégse = new Button();
             this.buttonMégse.Text = "Mégse";

@@ -201,12 +201,6 @@ namespace TelveNo
                 hasznos.Hanglejátszás(programpath.DominóKoccanás());
             }
 
-            if (LáncKész())
-            {
-                JátékVége();
-                return;
-            }
-
             // Új kocka jön a lerakott helyére, ha van még szópár.
             if (HasználatlanSzópár() != null)
             {
@@ -218,6 +212,11 @@ namespace TelveNo
                 kockák.Remove(kocka);
                 Controls.Remove(kocka);
                 kocka.Dispose();
+            }
+            if (LáncKész())
+            {
+                JátékVége();
+                return;
             }
             CserehelyEllenőrzés();
         }

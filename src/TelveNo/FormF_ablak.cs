@@ -71,7 +71,7 @@ namespace TelveNo
       this.Súgófájl = "fokepernyo";
       this.BackgroundImageLayout = ImageLayout.Stretch;
       this.BackgroundImage = Image.FromFile(programpath.Képek + "foablak.wmf");
-      this.FormClosing += new FormClosingEventHandler(FormFőablak_FormClosing);
+      this.FormClosing += new FormClosingEventHandler(Form_főablak_FormClosing);
       GombokFeltöltése();
 
       ÓraTitkosGombBeállítása();

@@ -26,7 +26,7 @@ namespace TelveNo
 			this.timer_várakozó.Tick += new System.EventHandler(this.timer_várakozó_Tick);
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackColor = System.Drawing.Color.FromArgb(255, 192, 128);
+			this.BackColor = Beallitasok._AblakHáttérszíne;
 			this.FormBorderStyle = FormBorderStyle.FixedSingle;
 			this.KeyPreview = true;
 			this.MaximizeBox = false;
