@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace TelveNo
@@ -43,13 +42,13 @@ namespace TelveNo
         {
             Takarítás();
             BetűkészletVálasztás();
-            DominóSzópárokBeállítása();
+            DominóSzópárokBeállítása(kiválasztottBetűk);
             DominókFeltöltése();
             CserehelyEllenőrzés();
             Pontszám = 0;
             KövetkezőLerakásértJáróPontszám = 5;
             elteltIdőKijelző.Start();
-            közös.Történet.add("Új játék: " + szókészletLeírás(), 2);
+            közös.Történet.add("Új játék: " + Leírás(kiválasztottBetűk), 2);
         }
 
         /// <summary>
@@ -83,54 +82,9 @@ namespace TelveNo
             }
         }
 
-        private string szókészletLeírás()
-        {
-            string leírás = "";
-            for (int i = 0; i < kiválasztottBetűk.Length; i++)
-            {
-                if (i > 0) leírás += ", ";
-                leírás += kiválasztottBetűk[i].Szó;
-            }
-            return leírás;
-        }
-
-        private void DominóSzópárokBeállítása()
-        {
-            // Minden betű önmagával és minden későbbivel párt alkot: 9 betűből 45 dominó.
-            dominóSzópárok = new ClassSzópár[45];
-            int ind = 0;
-            for (int i = 0; i < kiválasztottBetűk.Length; i++)
-            {
-                for (int j = i; j < kiválasztottBetűk.Length; j++)
-                {
-                    dominóSzópárok[ind] = new ClassSzópár(kiválasztottBetűk[i], kiválasztottBetűk[j]);
-                    dominóSzópárok[ind].Használt = false;
-                    ind++;
-                }
-            }
-        }
-
         protected override void LegszélesebbSzóKeresése()
         {
-            // A legszélesebb betű kerül dupla dominóként a 12-es helyre, hozzá igazított
-            // betűmérettel.
-            Label l = new Label();
-            Controls.Add(l);
-            int maxSzélesség = 0;
-            int kiválasztottBetű = 0;
-            for (int i = 0; i < kiválasztottBetűk.Length; i++)
-            {
-                l.Text = kiválasztottBetűk[i].Szó;
-                int aktSzélesség = l.GetPreferredSize(new Size()).Width;
-                if (aktSzélesség > maxSzélesség)
-                {
-                    maxSzélesség = aktSzélesség;
-                    kiválasztottBetű = i;
-                }
-            }
-            dominóHelyek[12].Szópár = new ClassSzópár(kiválasztottBetűk[kiválasztottBetű], kiválasztottBetűk[kiválasztottBetű]);
-            dominóHelyek[12].FontBeállítás();
-            l.Dispose();
+            LegszélesebbElemADuplára(kiválasztottBetűk);
         }
     }
 }

@@ -143,6 +143,62 @@ namespace TelveNo
         }
 
         /// <summary>
+        /// A legszélesebb elem kerül dupla dominóként a 12-es helyre, hozzá igazított betűmérettel.
+        /// </summary>
+        protected void LegszélesebbElemADuplára(ClassSzóÉsKép[] elemek)
+        {
+            Label l = new Label();
+            Controls.Add(l);
+            int maxSzélesség = 0;
+            int kiválasztott = 0;
+            for (int i = 0; i < elemek.Length; i++)
+            {
+                l.Text = elemek[i].Szó;
+                int aktSzélesség = l.GetPreferredSize(new Size()).Width;
+                if (aktSzélesség > maxSzélesség)
+                {
+                    maxSzélesség = aktSzélesség;
+                    kiválasztott = i;
+                }
+            }
+            dominóHelyek[12].Szópár = new ClassSzópár(elemek[kiválasztott], elemek[kiválasztott]);
+            dominóHelyek[12].FontBeállítás();
+            l.Dispose();
+        }
+
+        /// <summary>
+        /// Minden elem önmagával és minden későbbivel párt alkot: 9 elemből 45 dominó.
+        /// </summary>
+        protected void DominóSzópárokBeállítása(ClassSzóÉsKép[] elemek)
+        {
+            dominóSzópárok = new ClassSzópár[45];
+            int ind = 0;
+            for (int i = 0; i < elemek.Length; i++)
+            {
+                for (int j = i; j < elemek.Length; j++)
+                {
+                    dominóSzópárok[ind] = new ClassSzópár(elemek[i], elemek[j]);
+                    dominóSzópárok[ind].Használt = false;
+                    ind++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A játék elemeinek szavai vesszővel elválasztva, a naplóba.
+        /// </summary>
+        protected static string Leírás(ClassSzóÉsKép[] elemek)
+        {
+            string leírás = "";
+            for (int i = 0; i < elemek.Length; i++)
+            {
+                if (i > 0) leírás += ", ";
+                leírás += elemek[i].Szó;
+            }
+            return leírás;
+        }
+
+        /// <summary>
         /// Húzás közben: a fogáspont alatti helyet beszínezi, és visszaadja a hely irányát.
         /// </summary>
         public EnumDominóHelyzet LegközelebbiHelyHelyzete(ClassDominóKocka kocka, Point pont)

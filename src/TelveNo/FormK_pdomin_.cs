@@ -43,13 +43,13 @@ namespace TelveNo
         {
             Takarítás();
             VéletlenKépekVálasztása();
-            DominóSzópárokBeállítása();
+            DominóSzópárokBeállítása(kiválasztottKépek);
             DominókFeltöltése();
             CserehelyEllenőrzés();
             Pontszám = 0;
             KövetkezőLerakásértJáróPontszám = 5;
             elteltIdőKijelző.Start();
-            közös.Történet.add("Új játék: " + szókészletLeírás(), 2);
+            közös.Történet.add("Új játék: " + Leírás(kiválasztottKépek), 2);
         }
 
         private void VéletlenKépekVálasztása()
@@ -65,33 +65,5 @@ namespace TelveNo
                 fájlok.RemoveAt(ind);
             }
         }
-
-        private string szókészletLeírás()
-        {
-            string leírás = "";
-            for (int i = 0; i < kiválasztottKépek.Length; i++)
-            {
-                if (i > 0) leírás += ", ";
-                leírás += kiválasztottKépek[i].Szó;
-            }
-            return leírás;
-        }
-
-        private void DominóSzópárokBeállítása()
-        {
-            // Minden kép önmagával és minden későbbivel párt alkot: 9 képből 45 dominó.
-            dominóSzópárok = new ClassSzópár[45];
-            int ind = 0;
-            for (int i = 0; i < kiválasztottKépek.Length; i++)
-            {
-                for (int j = i; j < kiválasztottKépek.Length; j++)
-                {
-                    dominóSzópárok[ind] = new ClassSzópár(kiválasztottKépek[i], kiválasztottKépek[j]);
-                    dominóSzópárok[ind].Használt = false;
-                    ind++;
-                }
-            }
-        }
-
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -44,13 +43,13 @@ namespace TelveNo
         {
             Takarítás();
             VéletlenSzókészletVálasztás();
-            DominóSzópárokBeállítása();
+            DominóSzópárokBeállítása(kiválasztottSzavak);
             DominókFeltöltése();
             CserehelyEllenőrzés();
             Pontszám = 0;
             KövetkezőLerakásértJáróPontszám = 5;
             elteltIdőKijelző.Start();
-            közös.Történet.add("Új játék: " + szókészletLeírás(), 2);
+            közös.Történet.add("Új játék: " + Leírás(kiválasztottSzavak), 2);
         }
 
         /// <summary>
@@ -88,54 +87,9 @@ namespace TelveNo
             }
         }
 
-        private string szókészletLeírás()
-        {
-            string leírás = "";
-            for (int i = 0; i < kiválasztottSzavak.Length; i++)
-            {
-                if (i > 0) leírás += ", ";
-                leírás += kiválasztottSzavak[i].Szó;
-            }
-            return leírás;
-        }
-
-        private void DominóSzópárokBeállítása()
-        {
-            // Minden szó önmagával és minden későbbivel párt alkot: 9 szóból 45 dominó.
-            dominóSzópárok = new ClassSzópár[45];
-            int ind = 0;
-            for (int i = 0; i < kiválasztottSzavak.Length; i++)
-            {
-                for (int j = i; j < kiválasztottSzavak.Length; j++)
-                {
-                    dominóSzópárok[ind] = new ClassSzópár(kiválasztottSzavak[i], kiválasztottSzavak[j]);
-                    dominóSzópárok[ind].Használt = false;
-                    ind++;
-                }
-            }
-        }
-
         protected override void LegszélesebbSzóKeresése()
         {
-            // A 12-es helyre a legszélesebb szó kerül dupla dominóként, szóként mindkét felén,
-            // így a betűméret igazítható hozzá.
-            Label l = new Label();
-            Controls.Add(l);
-            int maxSzélesség = 0;
-            int kiválasztottSzó = 0;
-            for (int i = 0; i < kiválasztottSzavak.Length; i++)
-            {
-                l.Text = kiválasztottSzavak[i].Szó;
-                int aktSzélesség = l.GetPreferredSize(new Size()).Width;
-                if (aktSzélesség > maxSzélesség)
-                {
-                    maxSzélesség = aktSzélesség;
-                    kiválasztottSzó = i;
-                }
-            }
-            dominóHelyek[12].Szópár = new ClassSzópár(kiválasztottSzavak[kiválasztottSzó], kiválasztottSzavak[kiválasztottSzó]);
-            dominóHelyek[12].FontBeállítás();
-            l.Dispose();
+            LegszélesebbElemADuplára(kiválasztottSzavak);
         }
     }
 }
