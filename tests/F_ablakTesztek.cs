@@ -107,6 +107,23 @@ namespace TelveNo.Tests
                 Assert.Contains(háttér.óra.Szöveg, new[] { előtte, utána });
                 Assert.True(Math.Abs((DateTime.Now - DateTime.Parse(óra.Text)).TotalSeconds) < 5);
             }
+
+            // A játékablak már a látható háttér előtt nyílik meg.
+            Form játék = new Form();
+            bool háttérLátható = false;
+            using (Háttér háttér = new Háttér(játék))
+            {
+                játék.Shown += delegate { háttérLátható = háttér.Megjelent; játék.Close(); };
+                háttér.ShowDialog();
+            }
+            Assert.True(háttérLátható);
+        }
+
+        class Háttér : FormIndítóÉsHáttér
+        {
+            public bool Megjelent;
+            public Háttér(Form játék) : base(játék) { }
+            protected override void OnShown(EventArgs e) { Megjelent = true; base.OnShown(e); }
         }
 
         [Fact]

@@ -110,6 +110,9 @@ namespace Dratetec_Betűkirakó {
             for (int i = 1; i < myMaximumMéret.Width; i++) g.DrawLine(FeketeFerde, i * egységméret.Width, 0, i * egységméret.Width, this.ClientSize.Height);
             for (int i = 1; i < myMaximumMéret.Height; i++) g.DrawLine(FeketeFerde, 0, i * egységméret.Height, this.ClientSize.Width, i * egységméret.Height);
             g.Save();
+            FeketeFerde.Dispose();
+            SzürkeFerde.Dispose();
+            g.Dispose();
         }
 
         private void EgységméretSzámítás() {

@@ -39,7 +39,7 @@ namespace TelveNo
             Refresh();
         }
 
-        private static Image Kép(string karakter)
+        internal static Image Kép(string karakter)
         {
             string fájlnév;
             if (karakter.Length == 1 && "0123456789".Contains(karakter)) fájlnév = karakter;

@@ -30,8 +30,9 @@ namespace TelveNo {
 
         private void timerÓramű_Tick(object sender, System.EventArgs e) {
             string Giccer;
-            string KiírandóIdő = KétJegy(System.DateTime.Now.Hour.ToString());
-            string AKiírandóIdő = KétJegy(System.DateTime.Now.Minute.ToString());
+            System.DateTime most = System.DateTime.Now;
+            string KiírandóIdő = KétJegy(most.Hour.ToString());
+            string AKiírandóIdő = KétJegy(most.Minute.ToString());
             Giccer = KiírandóIdő + ":" + AKiírandóIdő;
             // Five characters, so "HH:MM" is taken whole; the cut follows the number of digit
             // boxes.
@@ -86,11 +87,11 @@ namespace TelveNo {
                     // Index 5 never occurs with five boxes, so only index 2 gets the colon image.
                     if (i != 2 && i != 5) {
                         picBoxÍrásjegyek[i].Width = picBoxÍrásjegyek[i].Height / 2;
-                        picBoxÍrásjegyek[i].Image = System.Drawing.Image.FromFile(programpath.DigitálisSzámok + "ures.wmf");
+                        picBoxÍrásjegyek[i].Image = ClassDigitálisSzámjegy.Kép(" ");
                     }
                     else {
                         picBoxÍrásjegyek[i].Width = picBoxÍrásjegyek[i].Height / 4;
-                        picBoxÍrásjegyek[i].Image = System.Drawing.Image.FromFile(programpath.DigitálisSzámok + "kettospont.wmf");
+                        picBoxÍrásjegyek[i].Image = ClassDigitálisSzámjegy.Kép(":");
                     }
 
                     if (i == 0) picBoxÍrásjegyek[i].Left = 0;
@@ -111,6 +112,11 @@ namespace TelveNo {
 
         public void Stop() {
             timerÓramű.Enabled = false;
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing) timerÓramű.Dispose();
+            base.Dispose(disposing);
         }
 
         public string Szöveg {

@@ -92,7 +92,7 @@ namespace TelveNo
 
     private void fociTitkosgomb_Click(object sender, EventArgs e)
     {
-      new FormJutalomjáték(true).ShowDialog();
+      using (FormJutalomjáték jutalomjáték = new FormJutalomjáték(true)) jutalomjáték.ShowDialog();
     }
 
     private void ÓraTitkosGombBeállítása()
@@ -111,7 +111,7 @@ namespace TelveNo
       // The main window is hidden while the clock dialog is open, then shown and brought to the
       // front again.
       Visible = false;
-      new FormÓra().ShowDialog();
+      using (FormÓra óra = new FormÓra()) óra.ShowDialog();
       Visible = true;
       Activate();
     }
@@ -274,7 +274,7 @@ namespace TelveNo
           SúgóIndítása();
           break;
         case "Jutalomjátékok":
-          new FormJutalomjáték(true).ShowDialog();
+          using (FormJutalomjáték jutalomjáték = new FormJutalomjáték(true)) jutalomjáték.ShowDialog();
           break;
         case "Beállítások":
           Beallitasok.BeállításokablakMegjelenítése();
@@ -293,7 +293,7 @@ namespace TelveNo
       {
         if(Beallitasok._FeketeHáttérAblakokMögött)
         {
-          new FormIndítóÉsHáttér(ohajlos).ShowDialog();
+          using (FormIndítóÉsHáttér háttér = new FormIndítóÉsHáttér(ohajlos)) háttér.ShowDialog();
         }
         else
         {

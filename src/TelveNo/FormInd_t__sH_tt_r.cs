@@ -32,9 +32,10 @@ namespace TelveNo {
         }
 
         /// <summary>
-        /// ShowDialog blocks until the game window closes; the backdrop then closes itself as well.
+        /// Runs once the backdrop is on screen. ShowDialog blocks until the game window closes; the
+        /// backdrop then closes itself as well.
         /// </summary>
-        private void FormIndítóÉsHáttér_Load(object sender, System.EventArgs e) {
+        private void FormIndítóÉsHáttér_Shown(object sender, System.EventArgs e) {
             // Mono alatt a Maximized nem érvényesül, ezért a képernyő helyét és méretét kapja meg.
             this.Bounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
             // Ablakkezelő nélkül a háttér előtt létrehozott játékablak a háttér mögött maradna.
@@ -73,7 +74,7 @@ namespace TelveNo {
             this.ShowInTaskbar = false;
             this.Text = "FormIndítóÉsHáttér";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.FormIndítóÉsHáttér_Load);
+            this.Shown += new System.EventHandler(this.FormIndítóÉsHáttér_Shown);
             this.ResumeLayout(false);
         }
 

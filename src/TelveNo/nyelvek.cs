@@ -25,7 +25,10 @@ namespace TelveNo
             // Write errors are ignored. The phrase is then known only for this run.
             try
             {
+                bool újfájl = !System.IO.File.Exists(programpath.path + nyelvifájl);
                 System.IO.StreamWriter writer1 = System.IO.File.AppendText(programpath.path + nyelvifájl);
+                // A new file gets the header line first, as the load skips the first line.
+                if (újfájl) writer1.WriteLine("sorszám;magyar;angol;német");
                 writer1.WriteLine(str1);
                 writer1.Close();
             }

@@ -102,6 +102,7 @@ namespace közös
         {
             Form_történetmegjelenítő f = new Form_történetmegjelenítő();
             f.ShowDialog();
+            f.Dispose();
 
         }
 
@@ -125,9 +126,11 @@ namespace közös
                 System.IO.StreamWriter kiir;
                 try
                 {
-                    kiir = new System.IO.StreamWriter(filenév);
-                    kiir.WriteLine(html_történetírás(MegjelenítendőEsemények_enum.Minden));
-                    kiir.Close();
+                    using (kiir = new System.IO.StreamWriter(filenév))
+                    {
+                        kiir.WriteLine(html_történetírás(MegjelenítendőEsemények_enum.Minden));
+                        kiir.Close();
+                    }
                 }
                 catch (Exception ) { }
             }
