@@ -21,6 +21,7 @@ namespace TelveNo.Tests
             public void Cserehely() { CserehelyEllenőrzés(); }
             public ClassDominóKocka[] Kockák { get { return Controls.OfType<ClassDominóKocka>().ToArray(); } }
             public int Fokozat { get { return Controls.OfType<ClassFokozatKijelző>().First().Fokozat; } }
+            public void Új() { ÚjJáték(); }
         }
 
         static PróbaDominó Játék()
@@ -115,6 +116,27 @@ namespace TelveNo.Tests
         }
 
         [Fact]
+        public void ÁllvaMegfogottKockaFekvőreFordulvaIsAMutatóAlattMarad()
+        {
+            using (PróbaDominó f = Játék())
+            {
+                ClassDominóKocka kocka = f.Kockák[0];
+                // Álló kocka, az első szó alul; az első felét az alján fogjuk meg.
+                kocka.DominóHelyzet = EnumDominóHelyzet.ElsőSzóLe;
+                Control fél = kocka.Controls[0];
+                Egér(fél, "OnMouseDown", new Point(fél.Width / 2, fél.Height * 3 / 4));
+                // Hely nélküli pont fölött a kocka fekvőre fordul.
+                Point cél = new Point(2, 2);
+                Egér(fél, "OnMouseMove", new Point(cél.X - kocka.Left - fél.Left, cél.Y - kocka.Top - fél.Top));
+
+                Assert.False(kocka.ÁllóHelyzet());
+                Point aKockában = new Point(cél.X - kocka.Left, cél.Y - kocka.Top);
+                Assert.True(fél.Bounds.Contains(aKockában));
+                Egér(fél, "OnMouseUp", new Point(cél.X - kocka.Left - fél.Left, cél.Y - kocka.Top - fél.Top));
+            }
+        }
+
+        [Fact]
         public void ACserehelyKicseréliAKockátAmígVanKiNemOsztottPár()
         {
             using (PróbaDominó f = Játék())
@@ -176,6 +198,71 @@ namespace TelveNo.Tests
                 Assert.DoesNotContain(f.Helyek[12].Szópár.ElsőSzó.Szó, régiSzavak);
                 Assert.Equal(0, f.Pont);
                 Assert.True(f.Kockák.Length > 0);
+            }
+        }
+
+        [Fact]
+        public void EgyEngedélyezettSzókészlettelIsIndulÚjJáték()
+        {
+            using (PróbaDominó f = Játék())
+            {
+                Beallitasok.SzódominóEngedélyezettSzókészletek = new string[] { "allatok.dom" };
+                // A választás másik szálon fut, hogy végtelen ciklusnál is legyen eredmény.
+                MethodInfo választás = typeof(FormSzótagDominó).GetMethod("VéletlenSzókészletVálasztás", BindingFlags.Instance | BindingFlags.NonPublic);
+                System.Threading.Thread szál = new System.Threading.Thread(() => { választás.Invoke(f, null); választás.Invoke(f, null); });
+                szál.IsBackground = true;
+                szál.Start();
+                Assert.True(szál.Join(5000));
+
+                f.Új();
+                ClassSzókészlet állatok = new ClassSzókészlet(programpath.SzókészletekHelye + "allatok.dom");
+                HashSet<string> szavak = new HashSet<string>(állatok.NehézségiFokozatSzavai(f.Fokozat).Select(sz => sz.Szó));
+                Assert.All(f.Szópárok, p => Assert.Contains(p.ElsőSzó.Szó, szavak));
+            }
+        }
+
+        [Fact]
+        public void ÜresGratulációsHangmappávalIsLefutAJóMegoldás()
+        {
+            string mappa = programpath.grathang.TrimEnd('/');
+            string félre = mappa + "_felre";
+            Directory.Move(mappa, félre);
+            Directory.CreateDirectory(mappa);
+            try
+            {
+                Beallitasok._BeszélőGratulációEngedélyezett = true;
+                Beallitasok._GratulációTípusa = enumGratulációTípusok.CsakSzöveg;
+                classDominóStatic.JóMegoldás("Próba");
+
+                Beallitasok._GratulációTípusa = enumGratulációTípusok.SzövegÉsGratulálóPanel;
+                Exception hiba = null;
+                System.Windows.Forms.Timer panelzáró = new System.Windows.Forms.Timer();
+                panelzáró.Interval = 300;
+                panelzáró.Tick += (s, e) =>
+                {
+                    panelzáró.Stop();
+                    foreach (Form_üzenet panel in Application.OpenForms.OfType<Form_üzenet>().ToList()) panel.Close();
+                };
+                System.Threading.ThreadExceptionEventHandler elkapó = (s, e) => hiba = e.Exception;
+                Application.ThreadException += elkapó;
+                try
+                {
+                    panelzáró.Start();
+                    classDominóStatic.JóMegoldás("Próba");
+                }
+                finally
+                {
+                    Application.ThreadException -= elkapó;
+                    panelzáró.Dispose();
+                }
+                Assert.Null(hiba);
+            }
+            finally
+            {
+                Beallitasok._BeszélőGratulációEngedélyezett = false;
+                Beallitasok._GratulációTípusa = enumGratulációTípusok.Semmi;
+                Directory.Delete(mappa);
+                Directory.Move(félre, mappa);
             }
         }
 

@@ -24,7 +24,10 @@ namespace TelveNo
                 string sFileName = programpath.Képek + "fokozat" + (myFokozat + 1).ToString() + ".wmf";
                 if (File.Exists(sFileName))
                 {
+                    // The previous level's image is released once the new one is shown.
+                    Image régi = this.Image;
                     this.Image = Image.FromFile(sFileName);
+                    if (régi != null) régi.Dispose();
                 }
             }
         }

@@ -106,12 +106,13 @@ namespace TelveNo
                         // Digits are half as wide as they are tall and colons a quarter. At height
                         // 40: 6×20 + 2×10 = 140, plus 5, gives a width of 145.
                         picBoxÍrásjegyek[i].Width = picBoxÍrásjegyek[i].Height / 2;
-                        picBoxÍrásjegyek[i].Image = Image.FromFile(programpath.DigitálisSzámok + "ures.wmf");
+                        // The cell shows the empty image, which all digit cells share.
+                        picBoxÍrásjegyek[i].Karakter = " ";
                     }
                     else
                     {
                         picBoxÍrásjegyek[i].Width = picBoxÍrásjegyek[i].Height /4;
-                        picBoxÍrásjegyek[i].Image = Image.FromFile(programpath.DigitálisSzámok + "kettospont.wmf");
+                        picBoxÍrásjegyek[i].Karakter = ":";
                     }
 
                     //Pozícióhatárok beállítása.

@@ -65,6 +65,11 @@ namespace TelveNo
             {
                 components.Dispose();
             }
+            // The picture was loaded for this viewer alone.
+            if (disposing && pictureBoxKép.Image != null)
+            {
+                pictureBoxKép.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 

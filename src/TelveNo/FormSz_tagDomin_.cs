@@ -76,17 +76,21 @@ namespace TelveNo
 
         private void VéletlenSzókészletVálasztás()
         {
-            // Needs at least one enabled set other than the current one, or these loops do not
-            // end. The inner loop avoids the current set and the outer loop accepts only enabled
-            // sets.
+            // The inner loop avoids the current set while another enabled set exists, and the
+            // outer loop accepts only enabled sets; with a single enabled set that one stays.
             int ind;
+            int másikEngedélyezett = 0;
+            for (int i = 0; i < szókészlet.Length; i++)
+            {
+                if (szókészlet[i] != kiválasztottSzókészlet && EngedélyezveVan(szókészlet[i])) másikEngedélyezett++;
+            }
             do
             {
                 do
                 {
                     ind = classDominóStatic.Rnd.Next(szókészlet.Length);
                 }
-                while (szókészlet[ind] == kiválasztottSzókészlet);
+                while (szókészlet[ind] == kiválasztottSzókészlet && másikEngedélyezett > 0);
             } while (!EngedélyezveVan(szókészlet[ind]));
 
             kiválasztottSzókészlet = szókészlet[ind];

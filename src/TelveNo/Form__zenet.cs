@@ -74,6 +74,8 @@ namespace TelveNo
                 int i;
 
                 hangok = System.IO.Directory.GetFiles(programpath.grathang);
+                // An empty folder means no sound.
+                if (hangok.Length == 0) return;
                 i = new Random().Next(hangok.Length);
                 SoundPlayer lejatszo = new SoundPlayer(hangok[i]);
                 // PlaySync blocks the UI thread until the sound ends.
@@ -191,6 +193,11 @@ namespace TelveNo
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // The picture was loaded for this form alone.
+            if (disposing && pic_üzenetkép.Image != null)
+            {
+                pic_üzenetkép.Image.Dispose();
             }
             base.Dispose(disposing);
         }

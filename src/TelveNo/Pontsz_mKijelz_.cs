@@ -112,7 +112,10 @@ namespace TelveNo
             picBoxPont.Location = new Point(0, this.ClientSize.Height - picBoxPont.Height);
             picBoxPont.SizeMode = PictureBoxSizeMode.StretchImage;
 
+            // The image loaded at the previous resize is released.
+            Image régi = picBoxPont.Image;
             picBoxPont.Image = Image.FromFile(programpath.Képek + "pont.wmf");
+            if (régi != null) régi.Dispose();
             this.Controls.Add(picBoxPont);
 
         }

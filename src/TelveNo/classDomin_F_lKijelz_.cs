@@ -33,9 +33,10 @@ namespace TelveNo
             {
                 if (this.FindForm() is FormSzóKépDominó)
                 {
-                    FormKépmegjelenítő kép = new FormKépmegjelenítő(mySzöveg);
-
-                    kép.ShowDialog();
+                    using (FormKépmegjelenítő kép = new FormKépmegjelenítő(mySzöveg))
+                    {
+                        kép.ShowDialog();
+                    }
                 }
             }
 

@@ -170,7 +170,8 @@ namespace TelveNo
                     if (e.Button == MouseButtons.Right)
                     {
                         // Modal dialog: the board waits until the viewer is closed.
-                        new FormKépmegjelenítő(classSzóÉsKép).ShowDialog();
+                        using (FormKépmegjelenítő kép = new FormKépmegjelenítő(classSzóÉsKép))
+                            kép.ShowDialog();
                     }
                 }
             }
@@ -258,7 +259,8 @@ namespace TelveNo
         private void CserehelyBeállítás()
         {
             // The swap picture shows only on an enabled slot; disabling a swap slot falls back to
-            // the plain grey look.
+            // the plain grey look. The picture loaded by the previous call is released.
+            Image régi = this.Image;
             if (myCsereHely && this.Enabled)
             {
                 this.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -271,6 +273,7 @@ namespace TelveNo
                 BackColor = Color.LightGray;
                 this.Image = null;
             }
+            if (régi != null) régi.Dispose();
         }
 
         public bool Engedélyezett

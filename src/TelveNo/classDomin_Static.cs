@@ -169,11 +169,13 @@ namespace TelveNo
                 alaktípus += " idő alapján";
             }
 
-            FormSikerlista FS = new FormSikerlista(JátékNeve, alaktípus, név, pontváltozó, rendezésikötésiSorrend);
-            // The dialog opens only when it is set to always show or when the result made it onto
-            // the list.
-            if (Beallitasok._SikerlistaMegjelenítése == SikerlistaMegjelenítése.Mindig || FS.BenneVanAListában) 
-                FS.ShowDialog();
+            using (FormSikerlista FS = new FormSikerlista(JátékNeve, alaktípus, név, pontváltozó, rendezésikötésiSorrend))
+            {
+                // The dialog opens only when it is set to always show or when the result made it
+                // onto the list.
+                if (Beallitasok._SikerlistaMegjelenítése == SikerlistaMegjelenítése.Mindig || FS.BenneVanAListában) 
+                    FS.ShowDialog();
+            }
 
         
         }
@@ -201,8 +203,8 @@ namespace TelveNo
                     // The sound starts before the modal panel opens. SoundPlayer.Play does not
                     // block, so the sound plays while the panel waits.
                     GratulációHangLejátszás();
-                    Form_üzenet jó_megoldás = new Form_üzenet(megoldások_enum.jó);
-                    jó_megoldás.ShowDialog();
+                    using (Form_üzenet jó_megoldás = new Form_üzenet(megoldások_enum.jó))
+                        jó_megoldás.ShowDialog();
                     break;
 
                 case enumGratulációTípusok.CsakSzöveg:
@@ -226,8 +228,10 @@ namespace TelveNo
 
         static void GratulációHangLejátszás()
         {
-            // Every file in the folder is a candidate, whatever its extension.
+            // Every file in the folder is a candidate, whatever its extension. An empty folder
+            // means no sound.
             string[] fájlnevek = System.IO.Directory.GetFiles(programpath.grathang);
+            if (fájlnevek.Length == 0) return;
             System.Media.SoundPlayer engine = new System.Media.SoundPlayer(fájlnevek[new Random().Next(fájlnevek.Length)]);
             engine.Play();
         }

@@ -183,7 +183,23 @@ namespace TelveNo
                 // The press point stays in tile coordinates for as long as the drag lasts; each
                 // move shifts the tile by the cursor's offset from it.
                 egérgombLenyomásHelye = e.Location;
-                x1y1 = egérgombLenyomásHelye;
+                // Átfordítás maps x1y1 from the lying, first-word-left layout, so a point grabbed
+                // in another orientation is turned back into that layout.
+                switch (myDominóHelyzet)
+                {
+                    case EnumDominóHelyzet.ElsőSzóFel:
+                        x1y1 = new Point(e.Y, this.KisebbMéret - e.X);
+                        break;
+                    case EnumDominóHelyzet.ElsőSzóJobbra:
+                        x1y1 = new Point(this.NagyobbMéret - e.X, this.KisebbMéret - e.Y);
+                        break;
+                    case EnumDominóHelyzet.ElsőSzóLe:
+                        x1y1 = new Point(this.NagyobbMéret - e.Y, e.X);
+                        break;
+                    default:
+                        x1y1 = egérgombLenyomásHelye;
+                        break;
+                }
             }
         }
 
