@@ -89,6 +89,17 @@ namespace TelveNo.Tests
         }
 
         [Fact]
+        public void VisszaszámlálóÓraFeliratkozóNélkülIsLejár()
+        {
+            using (VisszaszámlálóÓra óra = new VisszaszámlálóÓra())
+            {
+                óra.Start(0);
+                óra.Stop();
+                Assert.Equal("00:00:00", óra.Text);
+            }
+        }
+
+        [Fact]
         public void HurráVisszaszámlálóMégseGombjaBezárjaAJátékot()
         {
             FormHurraFoablak f = new FormHurraFoablak();
@@ -166,6 +177,45 @@ namespace TelveNo.Tests
             Assert.True(bezárult);
             Assert.True(mezők.Cast<ÁrasztóBetű>().All(m => m.Text == mezők[0, 0].Text));
             Assert.Contains("Eredmény: " + lépés + " lépés", UtolsóEsemény());
+        }
+
+        [Fact]
+        public void ÁrasztóÚjJátékNullárólSzámolÉsSzínez()
+        {
+            using (ÁrasztóJátéktábla tábla = new ÁrasztóJátéktábla())
+            {
+                tábla.Height = 60;
+                tábla.MátrixMérete = new Size(2, 1);
+                tábla.BetűkészletMegadása(new string[] { "b" }, 0);
+                Assert.Equal(2, tábla.ElárasztottBetűkSzáma);
+                //Új betűk ugyanazon a táblán: ha a két mező különbözik, csak a bal felső az elárasztott
+                ÁrasztóBetű[,] mezők = Mező<ÁrasztóBetű[,]>(tábla, "labelElemek");
+                do tábla.BetűkészletMegadása(new string[] { "b", "d" }, 0);
+                while (mezők[0, 0].Text == mezők[1, 0].Text);
+                Assert.Equal(1, tábla.ElárasztottBetűkSzáma);
+                Assert.Equal(Color.LightCoral, mezők[0, 0].BackColor);
+                Assert.Equal(Color.White, mezők[1, 0].BackColor);
+                //Új tábla, új játék: a régi játék elárasztottjai nem számítanak bele
+                tábla.MátrixMérete = new Size(3, 3);
+                tábla.BetűkészletMegadása(new string[] { "b" }, 0);
+                Assert.Equal(9, tábla.ElárasztottBetűkSzáma);
+            }
+        }
+
+        [Fact]
+        public void ÁrasztóSávFormonKívüliSzülőbenIs()
+        {
+            using (Form f = new Form())
+            using (Panel p = new Panel())
+            {
+                ÁrasztóPline sáv = new ÁrasztóPline();
+                p.Controls.Add(sáv);
+                f.Controls.Add(p);
+                f.Show();
+                sáv.Százalék = 50;
+                p.Controls.Remove(sáv);
+                sáv.Dispose();
+            }
         }
 
         static void Jelöl(ÁrasztóBetű[,] m, string betű, int x, int y, bool[,] jel)

@@ -127,6 +127,7 @@ namespace TelveNo
             hatterek = Directory.GetFiles(programpath.ÁrasztóHátterek);
             i = new Random().Next(hatterek.Length);
             kivalasztottHatter = hatterek[i];
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = Image.FromFile(kivalasztottHatter);
 
             // These backgrounds get black task text and every other one gets white, so the text
@@ -320,6 +321,7 @@ namespace TelveNo
                 {
                     sik.ShowDialog();
                 }
+                sik.Dispose();
             }
 
             közös.Történet.add("Eredmény: " + kijelzőLépésSzámláló.Érték + " lépés, " + elteltIdőKijelző.Text, 2);

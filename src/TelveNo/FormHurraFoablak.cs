@@ -171,6 +171,7 @@ namespace TelveNo
             // fails.
             string[] hátterek = Directory.GetFiles(programpath.Hátterek);
             string válaszott = hátterek[new Random().Next(hátterek.Length)];
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = Image.FromFile(válaszott);
 
             // These two background files are light, so the label text is switched to black on
@@ -906,6 +907,7 @@ namespace TelveNo
 
             void timerCsengőemelő_Tick(object sender, EventArgs e)
             {
+                if (this.Image != null) this.Image.Dispose();
                 this.Image = Image.FromFile(programpath.HurráHely + "csengofel.wmf");
                 timerCsengőemelő.Enabled = false;//Leállítjuk
             }
@@ -913,6 +915,7 @@ namespace TelveNo
             public void Csengőlenyomás()
             {
                 //lenyomjuk
+                if (this.Image != null) this.Image.Dispose();
                 this.Image = Image.FromFile(programpath.HurráHely + "csengole.wmf");
                 //Időzítjük vissza való emlékeztetésre
                 timerCsengőemelő.Enabled=true;

@@ -99,10 +99,9 @@ namespace TelveNo
                 kép.Size = new Size(0, 0);
             }
             myIrány = MéretváltozásIránya.Növekszik;
-            // The step is one tenth of the remaining gap; with a 105x55 card from zero it is 10x5,
-            // reaching 100x50 after 10 ticks and clamping to 105x55 on the 11th. A gap under 10
-            // gives step 0 and the timer never stops.
-            MéretVáltozás = new Size((Width - kép.Width) / lépésszám, (Height - kép.Height) / lépésszám);
+            // The step is one tenth of the remaining gap, at least one pixel; with a 105x55 card
+            // from zero it is 10x5, reaching 100x50 after 10 ticks and clamping to 105x55 on the 11th.
+            MéretVáltozás = new Size(Math.Max(1, (Width - kép.Width) / lépésszám), Math.Max(1, (Height - kép.Height) / lépésszám));
             timerMéretező.Enabled = true;
             kép.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
@@ -115,9 +114,9 @@ namespace TelveNo
                 kép.Size = new Size(Width, Height);
             }
             myIrány = MéretváltozásIránya.Csökken;
-            // Steps are a tenth of the full card size whatever the current image size, so a partly
-            // grown image shrinks in fewer ticks.
-            MéretVáltozás = new Size(-Width / lépésszám, -Height / lépésszám);
+            // Steps are a tenth of the full card size (at least one pixel) whatever the current image
+            // size, so a partly grown image shrinks in fewer ticks.
+            MéretVáltozás = new Size(-Math.Max(1, Width / lépésszám), -Math.Max(1, Height / lépésszám));
             timerMéretező.Enabled = true;
             kép.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
@@ -172,6 +171,7 @@ namespace TelveNo
             set 
             { 
                 myKépNév = value;
+                if (kép.Image != null) kép.Image.Dispose();
                 // A missing file clears the image without animating; an existing one restarts
                 // growth from zero.
                 if (System.IO.File.Exists(myKépNév))
@@ -188,5 +188,15 @@ namespace TelveNo
 
         public delegate void megnőtt();
         public event megnőtt megnőttEsemény;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                timerMéretező.Dispose();
+                if (kép.Image != null) kép.Image.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -98,6 +98,7 @@ namespace TelveNo
                 // Every assignment reloads all images from file, even if the value is unchanged.
                 for (int i = 0; i < labdák.Length; i++)
                 {
+                    if (labdák[i].Image != null) labdák[i].Image.Dispose();
                     if (i < myÉletekSzáma)
                     {
                         labdák[i].Image = Image.FromFile(programpath.FociKépek + "eletigen.wmf");

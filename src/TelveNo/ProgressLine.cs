@@ -89,6 +89,7 @@ namespace TelveNo
             LinearGradientBrush br = new LinearGradientBrush(new Point(0,0),new Point(0,this.ClientSize.Height),Color.White,Color.DarkBlue);
             Rectangle r = new Rectangle(eleje,0, diff, ClientSize.Height);
             g.FillRectangle(br, r);
+            br.Dispose();
             eleje = m;
 
             Brush fekete = Brushes.Black;

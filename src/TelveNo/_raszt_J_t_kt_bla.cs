@@ -122,8 +122,12 @@ namespace TelveNo
             foreach (Label l in labelElemek)
             {
                 l.Text = betűk[r.Next(betűk.Length)];
+                l.BackColor = Color.White;
+                l.ResetForeColor();
             }
-            // Highlights and counts the starting region around the top-left cell.
+            // Highlights and counts the starting region around the top-left cell, from zero and
+            // without the marks of an earlier game.
+            VoltmárJelzésekTörlése();
             színezés(labelElemek[0, 0].Text, 0, 0);
         }
 

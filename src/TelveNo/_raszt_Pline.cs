@@ -18,6 +18,7 @@ namespace TelveNo
         /// </summary>
         Font myFont;
         double mySzázalék = 0;
+        Form myForm;
 
         public ÁrasztóPline()
         {
@@ -38,7 +39,10 @@ namespace TelveNo
         void ÁrasztóPline_ParentChanged(object sender, EventArgs e)
         {
             FontMéretezés();
-            this.FindForm().Paint += new PaintEventHandler(ÁrasztóPline_Paint);            
+            // The old form lets go of the control; a parent that is on no form gives no form.
+            if (myForm != null) myForm.Paint -= new PaintEventHandler(ÁrasztóPline_Paint);
+            myForm = this.FindForm();
+            if (myForm != null) myForm.Paint += new PaintEventHandler(ÁrasztóPline_Paint);
         }
 
 
@@ -67,6 +71,7 @@ namespace TelveNo
             l.Text = "99.99%";            
             myFont = hasznos.betűméretezés(l, 0.7);
             this.Controls.Remove(l);
+            l.Dispose();
             Beallit();
         }
 
@@ -97,8 +102,10 @@ namespace TelveNo
         //Beállítja a Progresslinet.
         void Beallit()
         {
-            // Drawing needs a form; without one there is no font and nothing to paint on.
+            // Drawing needs a form; without one there is no font and nothing to paint on. A
+            // control put on a form through its parent gets its font here.
             if (this.FindForm() == null) return;
+            if (myFont == null) { FontMéretezés(); return; }
             Graphics g = this.CreateGraphics();
 
             //Tartalom törlése.
@@ -113,12 +120,13 @@ namespace TelveNo
             LinearGradientBrush br = new LinearGradientBrush(new Point(0,0),new Point(0,this.ClientSize.Height),Color.White,Color.DarkBlue);
             Rectangle r = new Rectangle(0, 0, m, this.ClientSize.Height);
             g.FillRectangle(br, r);
+            br.Dispose();
 
             Brush fekete = Brushes.Black;
             Brush fehér = Brushes.White;
 
             //Időérték stringgé konvertálása
-            string s = mySzázalék.ToString() + "%";
+            string s = mySzázalék.ToString("0.##") + "%";
 
             SizeF f = g.MeasureString(s, myFont);
 

@@ -12,6 +12,7 @@ namespace TelveNo
         private System.Windows.Forms.Timer timerÓra;
         private DateTime kezdet;
         private int myMásodpercekSzámaKezdetben;
+        private System.Drawing.Font myFont;
 
         public delegate void LeteltAzIdő();
         public event LeteltAzIdő leteltAzIdőEsemény;
@@ -42,9 +43,8 @@ namespace TelveNo
             if (x.Ticks >= 0)
             {
                 this.Text = "00:00:00";
-                // Fires on every tick after expiry until Stop is called, and throws if no handler
-                // is attached.
-                leteltAzIdőEsemény();
+                // Fires on every tick after expiry until Stop is called, if a handler is attached.
+                if (leteltAzIdőEsemény != null) leteltAzIdőEsemény();
             }
             else
             {
@@ -99,11 +99,21 @@ namespace TelveNo
             {
                 do
                 {
-                    this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size + 1f);
+                    FontCsere(this.Font.Size + 1f);
                 }
                 while (kisebb());
-                this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size - 1f);
+                FontCsere(this.Font.Size - 1f);
             }
+        }
+
+        /// <summary>
+        /// The previous font made here is disposed; the parent's font, inherited at first, stays.
+        /// </summary>
+        private void FontCsere(float méret)
+        {
+            System.Drawing.Font régi = myFont;
+            this.Font = myFont = new System.Drawing.Font(this.Font.FontFamily, méret);
+            if (régi != null) régi.Dispose();
         }
 
         private bool kisebb()
