@@ -204,6 +204,7 @@ namespace TelveNo.Tests
         [Fact]
         public void EgyEngedélyezettSzókészlettelIsIndulÚjJáték()
         {
+            string[] engedélyezettek = Beallitasok.SzódominóEngedélyezettSzókészletek;
             using (PróbaDominó f = Játék())
             {
                 Beallitasok.SzódominóEngedélyezettSzókészletek = new string[] { "allatok.dom" };
@@ -219,6 +220,7 @@ namespace TelveNo.Tests
                 HashSet<string> szavak = new HashSet<string>(állatok.NehézségiFokozatSzavai(f.Fokozat).Select(sz => sz.Szó));
                 Assert.All(f.Szópárok, p => Assert.Contains(p.ElsőSzó.Szó, szavak));
             }
+            Beallitasok.SzódominóEngedélyezettSzókészletek = engedélyezettek;
         }
 
         [Fact]

@@ -107,12 +107,12 @@ namespace TelveNo
                         // 40: 6×20 + 2×10 = 140, plus 5, gives a width of 145.
                         picBoxÍrásjegyek[i].Width = picBoxÍrásjegyek[i].Height / 2;
                         // The cell shows the empty image, which all digit cells share.
-                        picBoxÍrásjegyek[i].Karakter = " ";
+                        picBoxÍrásjegyek[i].Image = ClassDigitálisSzámjegy.Kép(" ");
                     }
                     else
                     {
                         picBoxÍrásjegyek[i].Width = picBoxÍrásjegyek[i].Height /4;
-                        picBoxÍrásjegyek[i].Karakter = ":";
+                        picBoxÍrásjegyek[i].Image = ClassDigitálisSzámjegy.Kép(":");
                     }
 
                     //Pozícióhatárok beállítása.
@@ -149,6 +149,12 @@ namespace TelveNo
         public void Stop()
         {
             timerÓramű.Enabled = false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) timerÓramű.Dispose();
+            base.Dispose(disposing);
         }
 
         //Kijelzett szöveg kikérése.

@@ -217,6 +217,7 @@ namespace TelveNo
                 {
                     sik.ShowDialog();
                 }
+                sik.Dispose();
             }
 
             közös.Történet.add("Eredmény: " + eredmény, 2);

@@ -464,6 +464,7 @@ namespace TelveNo
                     {
                         sikerlista.ShowDialog();
                     }
+                    sikerlista.Dispose();
                 }
                 
                 Close();

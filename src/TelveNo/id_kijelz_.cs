@@ -12,6 +12,7 @@ namespace TelveNo
         private System.Windows.Forms.Timer timerÓra;
         private DateTime kezdet;
         private DateTime vég;
+        private System.Drawing.Font myFont;
         
         public időkijelző()
             : base()
@@ -85,11 +86,21 @@ namespace TelveNo
                 // back one point to the last size that fit.
                 do
                 {
-                    this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size + 1f);
+                    FontCsere(this.Font.Size + 1f);
                 }
                 while (kisebb());
-                this.Font = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size - 1f);
+                FontCsere(this.Font.Size - 1f);
             }
+        }
+
+        /// <summary>
+        /// The previous font made here is disposed; the parent's font, inherited at first, stays.
+        /// </summary>
+        private void FontCsere(float méret)
+        {
+            System.Drawing.Font régi = myFont;
+            this.Font = myFont = new System.Drawing.Font(this.Font.FontFamily, méret);
+            if (régi != null) régi.Dispose();
         }
       
         private bool kisebb()

@@ -81,6 +81,12 @@ namespace TelveNo
             timerÓra.Enabled = false;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) timerÓra.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void időkijelző_ParentChanged(object sender, EventArgs e)
         {
             Méretez();
