@@ -247,7 +247,7 @@ namespace TelveNo
             if (érték is Size) return ((Size)érték).Width + "x" + ((Size)érték).Height;
             return Convert.ToString(érték, CultureInfo.InvariantCulture);
         }
-            //Egy lap a játéknak: felirat és vezérlő soronként.
+        //Egy lap a játéknak: felirat és vezérlő soronként.
         TableLayoutPanel Lap(string cím)
         {
             TabPage lap = new TabPage(cím);

@@ -42,13 +42,7 @@ namespace TelveNo
         {
             Takarítás();
             BetűkészletVálasztás();
-            DominóSzópárokBeállítása(kiválasztottBetűk);
-            DominókFeltöltése();
-            CserehelyEllenőrzés();
-            Pontszám = 0;
-            KövetkezőLerakásértJáróPontszám = 5;
-            elteltIdőKijelző.Start();
-            közös.Történet.add("Új játék: " + Leírás(kiválasztottBetűk), 2);
+            ÚjJátékAzElemekkel(kiválasztottBetűk);
         }
 
         /// <summary>

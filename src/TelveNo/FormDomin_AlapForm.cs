@@ -129,6 +129,20 @@ namespace TelveNo
         protected virtual void ÚjJáték() { }
 
         /// <summary>
+        /// Új játék a kiválasztott elemekkel: a párok, a kockák, nulla pont, induló óra, naplóbejegyzés.
+        /// </summary>
+        protected void ÚjJátékAzElemekkel(ClassSzóÉsKép[] elemek)
+        {
+            DominóSzópárokBeállítása(elemek);
+            DominókFeltöltése();
+            CserehelyEllenőrzés();
+            Pontszám = 0;
+            KövetkezőLerakásértJáróPontszám = 5;
+            elteltIdőKijelző.Start();
+            közös.Történet.add("Új játék: " + Leírás(elemek), 2);
+        }
+
+        /// <summary>
         /// Véletlen dupla a 12-es helyre.
         /// </summary>
         protected virtual void LegszélesebbSzóKeresése()
@@ -169,7 +183,7 @@ namespace TelveNo
         /// <summary>
         /// Minden elem önmagával és minden későbbivel párt alkot: 9 elemből 45 dominó.
         /// </summary>
-        protected void DominóSzópárokBeállítása(ClassSzóÉsKép[] elemek)
+        void DominóSzópárokBeállítása(ClassSzóÉsKép[] elemek)
         {
             dominóSzópárok = new ClassSzópár[45];
             int ind = 0;
@@ -187,7 +201,7 @@ namespace TelveNo
         /// <summary>
         /// A játék elemeinek szavai vesszővel elválasztva, a naplóba.
         /// </summary>
-        protected static string Leírás(ClassSzóÉsKép[] elemek)
+        static string Leírás(ClassSzóÉsKép[] elemek)
         {
             string leírás = "";
             for (int i = 0; i < elemek.Length; i++)

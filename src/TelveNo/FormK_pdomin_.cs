@@ -43,13 +43,7 @@ namespace TelveNo
         {
             Takarítás();
             VéletlenKépekVálasztása();
-            DominóSzópárokBeállítása(kiválasztottKépek);
-            DominókFeltöltése();
-            CserehelyEllenőrzés();
-            Pontszám = 0;
-            KövetkezőLerakásértJáróPontszám = 5;
-            elteltIdőKijelző.Start();
-            közös.Történet.add("Új játék: " + Leírás(kiválasztottKépek), 2);
+            ÚjJátékAzElemekkel(kiválasztottKépek);
         }
 
         private void VéletlenKépekVálasztása()

@@ -43,13 +43,7 @@ namespace TelveNo
         {
             Takarítás();
             VéletlenSzókészletVálasztás();
-            DominóSzópárokBeállítása(kiválasztottSzavak);
-            DominókFeltöltése();
-            CserehelyEllenőrzés();
-            Pontszám = 0;
-            KövetkezőLerakásértJáróPontszám = 5;
-            elteltIdőKijelző.Start();
-            közös.Történet.add("Új játék: " + Leírás(kiválasztottSzavak), 2);
+            ÚjJátékAzElemekkel(kiválasztottSzavak);
         }
 
         /// <summary>
