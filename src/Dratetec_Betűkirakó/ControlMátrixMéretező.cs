@@ -94,12 +94,12 @@ namespace Dratetec_Betűkirakó {
             EgységméretSzámítás();
 
             System.Drawing.Graphics g = this.CreateGraphics();
-            System.Drawing.Brush FehérTégla = System.Drawing.Brushes.LightGray;
+            System.Drawing.Brush VilágosszürkeTégla = System.Drawing.Brushes.LightGray;
             System.Drawing.Brush KékTégla = System.Drawing.Brushes.Blue;
             System.Drawing.Pen FeketeFerde = new System.Drawing.Pen(System.Drawing.Color.Black);
             System.Drawing.Pen SzürkeFerde = new System.Drawing.Pen(System.Drawing.Color.Gray);
 
-            g.FillRectangle(FehérTégla, 0, 0, this.ClientSize.Width, this.ClientSize.Height);
+            g.FillRectangle(VilágosszürkeTégla, 0, 0, this.ClientSize.Width, this.ClientSize.Height);
             g.FillRectangle(KékTégla, 0, 0, (this.myJelenlegiKijelölésMérete.X) * egységméret.Width, myJelenlegiKijelölésMérete.Y * egységméret.Height);
 
             g.DrawRectangle(FeketeFerde, 0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1);

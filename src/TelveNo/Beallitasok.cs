@@ -20,7 +20,7 @@ namespace TelveNo
         /// Fields without an initialiser start as false, 0, null or an empty Color until something
         /// assigns them.
         /// </summary>
-        static bool my_JutalomjátékokIkojaMegjelenítve=false;
+        static bool my_JutalomjátékokIkonjaMegjelenítve=false;
         static bool my_BeszélőGratulációEngedélyezett;
         static bool my_ReklámAVégén = false;
         static enumGratulációTípusok my_GratulációTípusa=enumGratulációTípusok.SzövegÉsGratulálóPanel;
@@ -206,11 +206,11 @@ namespace TelveNo
         {
             get
             {
-                return my_JutalomjátékokIkojaMegjelenítve;
+                return my_JutalomjátékokIkonjaMegjelenítve;
             }
             set
             {
-                my_JutalomjátékokIkojaMegjelenítve = value;
+                my_JutalomjátékokIkonjaMegjelenítve = value;
             }
         }
 

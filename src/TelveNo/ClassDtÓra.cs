@@ -29,15 +29,15 @@ namespace TelveNo {
         }
 
         private void timerÓramű_Tick(object sender, System.EventArgs e) {
-            string Giccer;
+            string kijelzettIdő;
             System.DateTime most = System.DateTime.Now;
-            string KiírandóIdő = KétJegy(most.Hour.ToString());
-            string AKiírandóIdő = KétJegy(most.Minute.ToString());
-            Giccer = KiírandóIdő + ":" + AKiírandóIdő;
+            string óra = KétJegy(most.Hour.ToString());
+            string perc = KétJegy(most.Minute.ToString());
+            kijelzettIdő = óra + ":" + perc;
             // Five characters, so "HH:MM" is taken whole; the cut follows the number of digit
             // boxes.
-            Giccer = Giccer.Substring(0, picBoxÍrásjegyek.Length);
-            IdőKiírása(Giccer);
+            kijelzettIdő = kijelzettIdő.Substring(0, picBoxÍrásjegyek.Length);
+            IdőKiírása(kijelzettIdő);
             if (this.FindForm() != null) {
                 this.FindForm().Text = System.DateTime.Now.ToString();
             }
@@ -121,11 +121,11 @@ namespace TelveNo {
 
         public string Szöveg {
             get {
-                string Giccer = "";
+                string szöveg = "";
                 for (int i = 0; i < picBoxÍrásjegyek.Length; i++) {
-                    Giccer = Giccer + picBoxÍrásjegyek[i].Karakter;
+                    szöveg = szöveg + picBoxÍrásjegyek[i].Karakter;
                 }
-                return Giccer;
+                return szöveg;
             }
         }
 

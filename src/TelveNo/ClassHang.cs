@@ -52,7 +52,7 @@ namespace TelveNo
             public Duration NoteDuration { get { return durVal; } }
         }
 
-        public static void M()
+        public static void Dallam()
         {
             ClassHang.Note[] tune = 
                 {

@@ -56,18 +56,18 @@ namespace TelveNo
             // Play() runs asynchronously, so the window keeps opening while the description plays.
             if (Beallitasok._FeladatokHangosIsmertetése)
             {
-                string magyar;
+                string hangfájl;
 
-                magyar = programpath.feladathang;
-                magyar += "araszto.wav";
-                if (System.IO.File.Exists(magyar))
+                hangfájl = programpath.feladathang;
+                hangfájl += "araszto.wav";
+                if (System.IO.File.Exists(hangfájl))
                 {
-                    SoundPlayer lejatszo = new SoundPlayer(magyar);
+                    SoundPlayer lejatszo = new SoundPlayer(hangfájl);
                     lejatszo.Play();
                 }
                 else
                 {
-                    MessageBox.Show(magyar + " hiányzik!");
+                    MessageBox.Show(hangfájl + " hiányzik!");
                 }
             }
         }
@@ -217,13 +217,13 @@ namespace TelveNo
         /// </summary>
         private void Feltölt()
         {
-            string betűkéSzlet;
+            string alapbetűk;
             int sorszám;
 
             // The range is 0 to Length-1, so every entry of the allowed sets can be chosen.
             sorszám = (new Random()).Next(Beallitasok.ÁrasztóHasználhatóBetűkKészlete.Length);
-            betűkéSzlet = Beallitasok.ÁrasztóHasználhatóBetűkKészlete[sorszám];
-            betűkészlet.Feltölt(betűkéSzlet);
+            alapbetűk = Beallitasok.ÁrasztóHasználhatóBetűkKészlete[sorszám];
+            betűkészlet.Feltölt(alapbetűk);
             // The board needs the letter set already filled so it can take its letters and the
             // index of the widest letter.
             játéktábla.BetűkészletMegadása(betűkészlet.Betűkészlet, betűkészlet.LegszélesebbBetűSorszáma);
@@ -292,7 +292,7 @@ namespace TelveNo
 
         private void Játékvége()
         {
-            string rövid, első, második;
+            string fájlnév, leírás, eredmény;
 
             // The clock stops first so the recorded time leaves out the high-score dialog.
             elteltIdőKijelző.Stop();
@@ -301,19 +301,19 @@ namespace TelveNo
             {
                 // The list key combines the letter count and board size, so each setting has its
                 // own list; e.g. 5 letters on 12x12 gives "betuaradas51212".
-                rövid = "betuaradas" + betűkészlet.Betűszám.ToString() +
+                fájlnév = "betuaradas" + betűkészlet.Betűszám.ToString() +
                     játéktábla.MátrixMérete.Width.ToString() +
                     játéktábla.MátrixMérete.Height.ToString();
 
-                első = ("Betűáradás, " +
+                leírás = ("Betűáradás, " +
                     betűkészlet.Betűszám.ToString() + " betű, " +
                     játéktábla.MátrixMérete.Width.ToString() + "x" +
                     játéktábla.MátrixMérete.Height.ToString() + " méretű tábla");
 
-                második = kijelzőLépésSzámláló.Érték + " lépés, " + elteltIdőKijelző.Text;
+                eredmény = kijelzőLépésSzámláló.Érték + " lépés, " + elteltIdőKijelző.Text;
 
                 // Fewer steps ranks higher.
-                FormSikerlista sik = new FormSikerlista("Betűáradás", első, rövid, második, SikerlistaRendezésiSorrend.AKisebbAJobb);
+                FormSikerlista sik = new FormSikerlista("Betűáradás", leírás, fájlnév, eredmény, SikerlistaRendezésiSorrend.AKisebbAJobb);
 
                 // Shown either always, or only when the result made it onto the list, depending on
                 // the setting.

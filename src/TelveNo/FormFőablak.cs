@@ -103,10 +103,10 @@ namespace TelveNo
       óraTitkosgomb.Location = new Point(0, 0);
       óraTitkosgomb.BackColor = Color.Transparent;
       Controls.Add(óraTitkosgomb);
-      óraTitkosgomb.Click += new EventHandler(titkosgomb_Click);
+      óraTitkosgomb.Click += new EventHandler(óraTitkosgomb_Click);
     }
 
-    private void titkosgomb_Click(object sender, EventArgs e)
+    private void óraTitkosgomb_Click(object sender, EventArgs e)
     {
       // The main window is hidden while the clock dialog is open, then shown and brought to the
       // front again.
@@ -240,34 +240,34 @@ namespace TelveNo
     {
       // In position edit mode a click only ends a drag and must not launch anything.
       if (Beallitasok._PozícióSzerkesztése) return;
-      Form ohajlos = null;
+      Form játékAblak = null;
       switch (gombNév)
       {
         case "Szódominó":
           // The game form's constructor runs on the UI thread while the progress window counts on
           // the worker thread. Progress stops once the form is built, before ShowDialog.
           FolyamatjelzőIndítás();
-          ohajlos = new FormSzótagDominó  (EnumJátékTípusok.SzóDominó);
+          játékAblak = new FormSzótagDominó  (EnumJátékTípusok.SzóDominó);
           FolyamatjelzőLeállítás();
           break;
         case "Szó-kép dominó":
           FolyamatjelzőIndítás();
-          ohajlos = new FormSzóKépDominó(EnumJátékTípusok.SzóKépDominó);
+          játékAblak = new FormSzóKépDominó(EnumJátékTípusok.SzóKépDominó);
           FolyamatjelzőLeállítás();
           break;
         case "Képdominó":
           FolyamatjelzőIndítás();
-          ohajlos = new FormKépdominó(EnumJátékTípusok.KépDominó);
+          játékAblak = new FormKépdominó(EnumJátékTípusok.KépDominó);
           FolyamatjelzőLeállítás();
           break;
         case "Titkosírás-dominó":
           FolyamatjelzőIndítás();
-          ohajlos = new FormTitkosírásDominó(EnumJátékTípusok.TitkosírásDominó);
+          játékAblak = new FormTitkosírásDominó(EnumJátékTípusok.TitkosírásDominó);
           FolyamatjelzőLeállítás();
           break;
         case "Betűdominó":
           FolyamatjelzőIndítás();
-          ohajlos = new FormBetűDominó(EnumJátékTípusok.BetűDominó);
+          játékAblak = new FormBetűDominó(EnumJátékTípusok.BetűDominó);
           FolyamatjelzőLeállítás();
           break;
         case "Súgó":
@@ -289,18 +289,18 @@ namespace TelveNo
           System.Diagnostics.Process.Start("http://www.cyveno.example");
           break;
       }//sw
-      if (ohajlos != null)
+      if (játékAblak != null)
       {
         if(Beallitasok._FeketeHáttérAblakokMögött)
         {
-          using (FormIndítóÉsHáttér háttér = new FormIndítóÉsHáttér(ohajlos)) háttér.ShowDialog();
+          using (FormIndítóÉsHáttér háttér = new FormIndítóÉsHáttér(játékAblak)) háttér.ShowDialog();
         }
         else
         {
-          ohajlos.ShowDialog();
+          játékAblak.ShowDialog();
         }
         // The game form is disposed as soon as its modal dialog closes.
-        ohajlos.Dispose(); ohajlos = null;
+        játékAblak.Dispose(); játékAblak = null;
       }//eif
     }
 

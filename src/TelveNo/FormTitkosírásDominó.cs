@@ -61,16 +61,16 @@ namespace TelveNo
             // 45 slots fit exactly nine words (9*10/2 = 45).
             dominóSzópárok = new ClassSzópár[45];
 
-            int Tag = 0;
+            int ind = 0;
 
             for (int Bal = 0; Bal < Szavak.Length; Bal++)
             {
                 // Starting at Bal keeps the double tile and skips the mirrored pair.
                 for (int Jobb = Bal; Jobb < Szavak.Length; Jobb++)
                 {
-                    dominóSzópárok[Tag] = new ClassSzópár(Szavak[Bal], Szavak[Jobb]);
-                    dominóSzópárok[Tag].Használt = false;
-                    Tag++;
+                    dominóSzópárok[ind] = new ClassSzópár(Szavak[Bal], Szavak[Jobb]);
+                    dominóSzópárok[ind].Használt = false;
+                    ind++;
                 }
             }
         }

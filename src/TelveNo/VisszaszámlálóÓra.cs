@@ -10,7 +10,7 @@ namespace TelveNo
     public class VisszaszámlálóÓra : Label
     {
         private System.Windows.Forms.Timer timerÓra;
-        private DateTime kezdet;
+        private DateTime vég;
         private int myMásodpercekSzámaKezdetben;
         private System.Drawing.Font myFont;
 
@@ -21,9 +21,9 @@ namespace TelveNo
             : base()
         {
             SzövegBeállítás();
-            this.Resize += new EventHandler(időkijelző_Resize);
+            this.Resize += new EventHandler(VisszaszámlálóÓra_Resize);
 
-            this.ParentChanged += new EventHandler(időkijelző_ParentChanged);
+            this.ParentChanged += new EventHandler(VisszaszámlálóÓra_ParentChanged);
             timerÓraBeállítása();
         }
 
@@ -37,9 +37,9 @@ namespace TelveNo
 
         void timerÓra_Tick(object sender, EventArgs e)
         {
-            // kezdet holds the end moment, so x is negative while time remains and reaches zero or
+            // vég holds the end moment, so x is negative while time remains and reaches zero or
             // more once it has run out.
-            TimeSpan x = new TimeSpan(DateTime.Now.Ticks - kezdet.Ticks);
+            TimeSpan x = new TimeSpan(DateTime.Now.Ticks - vég.Ticks);
             if (x.Ticks >= 0)
             {
                 this.Text = "00:00:00";
@@ -69,7 +69,7 @@ namespace TelveNo
         {
             myMásodpercekSzámaKezdetben = pMásodpercekSzáma;
             // Stores the end time, now plus the given seconds, e.g. 90 means 1 min 30 s from now.
-            kezdet = new DateTime(DateTime.Now.Ticks + new TimeSpan(0, 0, myMásodpercekSzámaKezdetben).Ticks);
+            vég = new DateTime(DateTime.Now.Ticks + new TimeSpan(0, 0, myMásodpercekSzámaKezdetben).Ticks);
             // Immediate tick so the full time shows before the first interval; a start of 0
             // seconds expires at once.
             timerÓra_Tick(this, new EventArgs());
@@ -87,7 +87,7 @@ namespace TelveNo
             base.Dispose(disposing);
         }
 
-        private void időkijelző_ParentChanged(object sender, EventArgs e)
+        private void VisszaszámlálóÓra_ParentChanged(object sender, EventArgs e)
         {
             Méretez();
         }
@@ -129,7 +129,7 @@ namespace TelveNo
 
         }
 
-        void időkijelző_Resize(object sender, EventArgs e)
+        void VisszaszámlálóÓra_Resize(object sender, EventArgs e)
         {
             Méretez();
         }

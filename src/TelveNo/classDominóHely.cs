@@ -153,9 +153,9 @@ namespace TelveNo
 
         private void picboxElsőSzó_MouseDown(object sender, MouseEventArgs e)
         {
-            ElsőszóMouseDown(e);
+            ElsőSzóMouseDown(e);
         }
-        private void ElsőszóMouseDown(MouseEventArgs e)
+        private void ElsőSzóMouseDown(MouseEventArgs e)
         {
             Képmegjelenítés(e, mySzópár.ElsőSzó);
         }
@@ -179,7 +179,7 @@ namespace TelveNo
 
         private void labelElsőSzó_MouseDown(object sender, MouseEventArgs e)
         {
-            ElsőszóMouseDown(e);
+            ElsőSzóMouseDown(e);
         }
 
         private void picboxMásodikSzó_Click(object sender, EventArgs e)

@@ -98,9 +98,9 @@ namespace TelveNo
             KövetkezőLerakásértJáróPontszám = (int)(KövetkezőLerakásértJáróPontszám * (1 + rnd.NextDouble()/2));
         }
 
-        public static void FejlécBeállítása(Form th)
+        public static void FejlécBeállítása(Form gazdaForm)
         {
-            th.Text = "Dratetec Dominó - "+myJátékNeve;
+            gazdaForm.Text = "Dratetec Dominó - "+myJátékNeve;
         }
 
 
@@ -114,7 +114,7 @@ namespace TelveNo
 
             alaktípus = JátékNeve + ", ";
 
-            SikerlistaRendezésiSorrend rendezésikötésiSorrend;
+            SikerlistaRendezésiSorrend rendezésiSorrend;
             if (JátékTípus == EnumJátékTípusok.SzóKépDominó)
             {
                 if (Beallitasok.SzóKépDominóNyelvMagyar) alaktípus += "magyar, ";
@@ -132,7 +132,7 @@ namespace TelveNo
                 pontváltozó = Pontszám.ToString() + " pont. Idő:" + elteltIdő;
                 // Points rank higher-is-better. Elapsed time, in the else branch, ranks
                 // lower-is-better.
-                rendezésikötésiSorrend = SikerlistaRendezésiSorrend.ANagyobbAJobb;
+                rendezésiSorrend = SikerlistaRendezésiSorrend.ANagyobbAJobb;
                 név = JátékNeveÉkezetekNélkül;
 
                 if (JátékTípus == EnumJátékTípusok.SzóKépDominó)
@@ -155,7 +155,7 @@ namespace TelveNo
             else
             {
                 pontváltozó = elteltIdő + ", Pontszám: " + Pontszám.ToString();
-                rendezésikötésiSorrend = SikerlistaRendezésiSorrend.AKisebbAJobb;
+                rendezésiSorrend = SikerlistaRendezésiSorrend.AKisebbAJobb;
                 név = JátékNeveÉkezetekNélkül;
                 if (JátékTípus == EnumJátékTípusok.SzóKépDominó)
                 {
@@ -169,7 +169,7 @@ namespace TelveNo
                 alaktípus += " idő alapján";
             }
 
-            using (FormSikerlista FS = new FormSikerlista(JátékNeve, alaktípus, név, pontváltozó, rendezésikötésiSorrend))
+            using (FormSikerlista FS = new FormSikerlista(JátékNeve, alaktípus, név, pontváltozó, rendezésiSorrend))
             {
                 // The dialog opens only when it is set to always show or when the result made it
                 // onto the list.

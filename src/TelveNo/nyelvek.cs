@@ -19,18 +19,17 @@ namespace TelveNo
         {
             // The new line uses the current entry count as its first column and placeholder texts
             // for the other languages, so a missing phrase is added to the file.
-            string str1 = mondatok.Count.ToString() + ";" + keresett_kifejezés + ";ismeretlen angol kifejezés;ismeretlen német kifejezés";
-            kifejezés kifejezés2 = new kifejezés(str1);
-            mondatok.Add(kifejezés2);
+            string újSor = mondatok.Count.ToString() + ";" + keresett_kifejezés + ";ismeretlen angol kifejezés;ismeretlen német kifejezés";
+            mondatok.Add(new kifejezés(újSor));
             // Write errors are ignored. The phrase is then known only for this run.
             try
             {
                 bool újfájl = !System.IO.File.Exists(programpath.path + nyelvifájl);
-                System.IO.StreamWriter writer1 = System.IO.File.AppendText(programpath.path + nyelvifájl);
+                System.IO.StreamWriter író = System.IO.File.AppendText(programpath.path + nyelvifájl);
                 // A new file gets the header line first, as the load skips the first line.
-                if (újfájl) writer1.WriteLine("sorszám;magyar;angol;német");
-                writer1.WriteLine(str1);
-                writer1.Close();
+                if (újfájl) író.WriteLine("sorszám;magyar;angol;német");
+                író.WriteLine(újSor);
+                író.Close();
             }
             catch (Exception)
             {
@@ -61,15 +60,15 @@ namespace TelveNo
             }
             try
             {
-                string str1;
-                System.IO.TextReader reader1 = new System.IO.StreamReader(programpath.path + nyelvifájl);
+                string sor;
+                System.IO.TextReader olvasó = new System.IO.StreamReader(programpath.path + nyelvifájl);
                 // The first line is a header and is skipped.
-                str1 = reader1.ReadLine();
-                while ((str1 = reader1.ReadLine()) != null)
+                sor = olvasó.ReadLine();
+                while ((sor = olvasó.ReadLine()) != null)
                 {
-                    mondatok.Add(new kifejezés(str1));
+                    mondatok.Add(new kifejezés(sor));
                 }
-                reader1.Close();
+                olvasó.Close();
             }
             catch (Exception)
             {

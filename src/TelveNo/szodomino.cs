@@ -96,12 +96,12 @@ namespace TelveNo
                 {
                     // Work on a copy so the randomly chosen display types are never written back
                     // into the caller's pair.
-                    ClassSzópár Szópár = value.Másolat();
-                    Szópár.ElsőSzó.Típus = TípusMeghatározás();
-                    Szópár.MásodikSzó.Típus = TípusMeghatározás();
+                    ClassSzópár másolat = value.Másolat();
+                    másolat.ElsőSzó.Típus = TípusMeghatározás();
+                    másolat.MásodikSzó.Típus = TípusMeghatározás();
 
-                    ElsőSzó = new classDominóFélKijelző(Szópár.ElsőSzó);
-                    MásodikSzó = new classDominóFélKijelző(Szópár.MásodikSzó);
+                    ElsőSzó = new classDominóFélKijelző(másolat.ElsőSzó);
+                    MásodikSzó = new classDominóFélKijelző(másolat.MásodikSzó);
 
                     // Both halves are squares whose side is the shorter client dimension; the tile
                     // is two of them long.

@@ -12,16 +12,16 @@ namespace TelveNo
 
 
         public delegate void betűreKattintás(string lenyomottBetű);
-        event betűreKattintás k;
+        event betűreKattintás myBetűrekattintás;
         public event betűreKattintás betűrekattintásEsemény
         {
             add
             {
-                k += value;
+                myBetűrekattintás += value;
             }
             remove
             {
-                k -= value;
+                myBetűrekattintás -= value;
             }
         }
 
@@ -37,9 +37,9 @@ namespace TelveNo
             BorderStyle = BorderStyle.None;
             SizeMode = PictureBoxSizeMode.StretchImage;
 
-            // This empty handler keeps k non-null, so the Click handler can invoke it with no
-            // outside subscriber.
-            k += ÁrasztóBetűkészlet_betűrekattintásEsemény;
+            // This empty handler keeps myBetűrekattintás non-null, so the Click handler can invoke it
+            // with no outside subscriber.
+            myBetűrekattintás += ÁrasztóBetűkészlet_betűrekattintásEsemény;
         }
 
         int myBetűszám;
@@ -153,7 +153,7 @@ namespace TelveNo
 
             Label kinél = (Label)sender;
             kinél.BackColor = Color.LightCoral;
-            k(kinél.Text);
+            myBetűrekattintás(kinél.Text);
 
         }
 

@@ -25,7 +25,7 @@ namespace TelveNo
             this.BackColor = Color.White;
             this.ParentChanged += new EventHandler(ÁrasztóPline_ParentChanged);
             this.Resize += new EventHandler(ÁrasztóPline_Resize);
-            this.Paint += new PaintEventHandler(ÁrasztóPline_Control_Paint);
+            this.Paint += new PaintEventHandler(ÁrasztóPline_Paint);
             this.Click += new EventHandler(ÁrasztóPline_Click);
         }
 
@@ -40,15 +40,15 @@ namespace TelveNo
         {
             FontMéretezés();
             // The old form lets go of the control; a parent that is on no form gives no form.
-            if (myForm != null) myForm.Paint -= new PaintEventHandler(ÁrasztóPline_Paint);
+            if (myForm != null) myForm.Paint -= new PaintEventHandler(myForm_Paint);
             myForm = this.FindForm();
-            if (myForm != null) myForm.Paint += new PaintEventHandler(ÁrasztóPline_Paint);
+            if (myForm != null) myForm.Paint += new PaintEventHandler(myForm_Paint);
         }
 
 
         //Furmpaintet kell figyelni, ami mindig bekövetkezik ha a formot áthelyezzük és eltünik a csíkozás.
         //Beállítjuk a csíkokat.
-        void ÁrasztóPline_Paint(object sender, PaintEventArgs e)
+        void myForm_Paint(object sender, PaintEventArgs e)
         {
             Beallit();
         }
@@ -76,7 +76,7 @@ namespace TelveNo
         }
 
         //Control festése.
-        void ÁrasztóPline_Control_Paint(object sender, PaintEventArgs e)
+        void ÁrasztóPline_Paint(object sender, PaintEventArgs e)
         {
             Beallit();
         }
