@@ -67,7 +67,7 @@ namespace TelveNo {
             for (int i = 0; i < picBoxÍrásjegyek.Length; i++) {
                 picBoxÍrásjegyek[i] = new ClassDigitálisSzámjegy();
                 picBoxÍrásjegyek[i].Top = 0;
-                this.Controls.Add((System.Windows.Forms.Control)picBoxÍrásjegyek[i]);
+                this.Controls.Add(picBoxÍrásjegyek[i]);
             }
         }
 

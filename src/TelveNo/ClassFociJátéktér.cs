@@ -105,8 +105,7 @@ namespace TelveNo
                 p.Y = p.Y/10;
                 if (p.X != 0 || p.Y != 0)
                 {
-                    double d = ((Math.Abs(p.X)) + Math.Abs(p.Y))/2;
-                   Vector v2 = new Vector((double)Math.Sign(p.X), (double)Math.Sign(p.Y));
+                   Vector v2 = new Vector(Math.Sign(p.X), Math.Sign(p.Y));
                    
                     focilabda.Sebesség = Vector.VektorÖsszeadás(focilabda.Sebesség, v2);
                     előzőPont = e.Location;

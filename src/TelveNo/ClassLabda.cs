@@ -109,8 +109,7 @@ namespace TelveNo
 
         public void VisszaLépEgyet()
         {
-            PointF köv = Vector.PreviousPoint(Hely, mySebesség); 
-             Hely = köv;
+            Hely = Vector.PreviousPoint(Hely, mySebesség);
         }
   
         public Vector Sebesség
@@ -120,7 +119,6 @@ namespace TelveNo
             {
                 // Enforces a minimum total speed, then a per-axis cap of maximálisSebesség, e.g.
                 // (12, -3) becomes (8, -3).
-                Vector összesség = Vector.változás(value, mySebesség);
                 mySebesség = value; 
                 // a sebesség nem lehet egy beállított érték alá mennyiségű
                 if(Vector.VektorHossza(mySebesség) < Beallitasok.FociSebességMinimum)

@@ -158,16 +158,12 @@ namespace TelveNo {
         }
 
         public void VisszaLépEgyet() {
-            System.Drawing.PointF RégiHely = Vector.PreviousPoint(Hely, mySebesség);
-            Hely = RégiHely;
+            Hely = Vector.PreviousPoint(Hely, mySebesség);
         }
 
         public Vector Sebesség {
             get { return mySebesség; }
             set {
-                // This earlier value is not used below.
-                Vector VolóSebesség = mySebesség;
-                if (VolóSebesség.X == 0 && VolóSebesség.Y == 0) VolóSebesség = new Vector(1, 1);
                 mySebesség = value;
 
                 // Too slow a speed is raised to the minimum length; after that each axis is capped

@@ -119,14 +119,12 @@ namespace TelveNo
             this.BackgroundImageLayout = ImageLayout.Stretch;
 
             string[] hatterek;
-            int i;
             string kivalasztottHatter;
 
             // Any file in the folder can be picked, and at least one file must exist, or indexing
             // fails.
             hatterek = Directory.GetFiles(programpath.ÁrasztóHátterek);
-            i = new Random().Next(hatterek.Length);
-            kivalasztottHatter = hatterek[i];
+            kivalasztottHatter = hatterek[new Random().Next(hatterek.Length)];
             if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = Image.FromFile(kivalasztottHatter);
 

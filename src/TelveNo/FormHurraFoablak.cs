@@ -456,9 +456,9 @@ namespace TelveNo
                                             SikerlistaFájlnév(),
                                             labelSajátKártyákSzáma.Text + " kártya, " + labelJó.Text + " jó megoldás",
                                             SikerlistaRendezésiSorrend.ANagyobbAJobb);
-                    // The list is shown either always, when the display setting is 0, or only when
-                    // this result made it into the list.
-                    if (Beallitasok._SikerlistaMegjelenítése == 0
+                    // The list is shown either always, when the display setting is Mindig, or only
+                    // when this result made it into the list.
+                    if (Beallitasok._SikerlistaMegjelenítése == SikerlistaMegjelenítése.Mindig
                         //Ha a felhasználó információt kér, de eléggé sikeres, hogy szóljon neki a sikerlista
                         || sikerlista.BenneVanAListában)
                     {
@@ -496,9 +496,7 @@ namespace TelveNo
 
         private string JátéknévÖsszeállítása()
         {
-            string JátéknévÖsszeállítása = "Dratetec Hurrá";
-              
-            return JátéknévÖsszeállítása;
+            return "Dratetec Hurrá";
         }
 
         private string SikerlistaFájlnév()
@@ -564,8 +562,7 @@ namespace TelveNo
         {
             // Cards are drawn from the 12 with replacement. This is what lets two of the four
             // cards match; with four cards out of 12 a match is common but not guaranteed.
-            string képspoz = képek[rnd.Next(képek.Length)];
-            return képspoz;
+            return képek[rnd.Next(képek.Length)];
         }
 
         /// <summary>

@@ -171,10 +171,7 @@ namespace TelveNo
 
         private string helymeghatározás()
         {
-            string k;
-
-            k = programpath.path;
-            return k;
+            return programpath.path;
         }
 
         private void button_ok_Click(object sender, EventArgs e)

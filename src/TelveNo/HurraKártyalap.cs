@@ -19,7 +19,6 @@ namespace TelveNo
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.SizeMode = PictureBoxSizeMode.StretchImage;
             this.Size = new Size(0, 0);
-            this.Size = new Size(0, 0);
             TimerMéretezőBeállítás();
             this.Click += new EventHandler(Kártyalap_Click);
             KépBeállítása();

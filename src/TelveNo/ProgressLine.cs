@@ -190,9 +190,7 @@ namespace TelveNo
             // The interval never drops below 1.2 s. kezd is not reset, so the bar jumps to the new
             // ratio on the next tick.
             TimeSpan min = new TimeSpan((long)(new TimeSpan(0,0,1).Ticks * 1.2));
-            long tick = myInterval.Ticks;
-            double db = tick * p;
-            long newtick = (long)db;
+            long newtick = (long)(myInterval.Ticks * p);
             if (newtick < min.Ticks)
             {
                 newtick = min.Ticks;

@@ -67,14 +67,6 @@ namespace TelveNo
             return VektorSzorzás(összeg, 1.0 / vektorok.Length);
         }
 
-        /// <summary>
-        /// Az új és a régi sebesség különbsége.
-        /// </summary>
-        public static Vector változás(Vector új, Vector régi)
-        {
-            return new Vector(új.X - régi.X, új.Y - régi.Y);
-        }
-
         public static PointF NextPoint(PointF hely, Vector sebesség)
         {
             return new PointF((float)(hely.X + sebesség.X), (float)(hely.Y + sebesség.Y));

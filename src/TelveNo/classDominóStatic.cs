@@ -460,7 +460,7 @@ namespace TelveNo
                 dominóHelyek[i].DominóHelyzet = helyzetMeghatározás(i, dominóHelyek.Length);
 
                 //Csak a legutolsó mező lesz csereterület.
-                dominóHelyek[i].CsereHely = (i == dominóHelyek.Length - 1) ? true : false;
+                dominóHelyek[i].CsereHely = i == dominóHelyek.Length - 1;
 
                 dominóHelyek[i].AlapszínreVált();
 

@@ -121,8 +121,7 @@ namespace TelveNo
         public int ElteltMásodpercekSzáma()
         {
             TimeSpan x = vég - kezdet;
-            int válasz = (int)x.TotalSeconds;
-            return válasz;
+            return (int)x.TotalSeconds;
         }
 
     }

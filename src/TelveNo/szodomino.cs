@@ -618,7 +618,7 @@ namespace TelveNo
             // The next tick is timed to the next whole-second boundary, not to a fixed 1000 ms.
             // For example, at 1.3 s elapsed the interval becomes 700. At an exact second it stays
             // 1000, so it is never zero.
-            int vár = (int)(1000 - idő.Milliseconds); //MilliSeconds-ig.
+            int vár = 1000 - idő.Milliseconds; //MilliSeconds-ig.
             timerIdőkapcsoló.Interval =  vár;
         }
 
