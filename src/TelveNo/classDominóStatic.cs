@@ -240,7 +240,7 @@ namespace TelveNo
 
         public static void FociHang(string fájl)
         {
-            // Each call gets its own player: a shared one reloaded while still loading crashed.
+            // Each call gets its own player.
             hasznos.Hanglejátszás(fájl);
         }
 

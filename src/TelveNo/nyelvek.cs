@@ -39,7 +39,7 @@ namespace TelveNo
         private static string my_aktuálisnyelv;
         static nyelvek()
         {
-            // The language is fixed here, so the check below never fires as written.
+            // The language is fixed here, so the check below never fires.
             string nyelv = "magyar";
             if ((nyelv != "magyar") && (nyelv != "angol") && (nyelv != "német"))
             {
